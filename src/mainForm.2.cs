@@ -11,10 +11,8 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Xml;
 using configIni;
-using SYS;
 using LedControl;
 using System.Drawing.Imaging;
-using WindowsFormsApplication1;
 using Microsoft.Win32;
 using SYS_MODEL;
 using VCM100login;
@@ -678,8 +676,6 @@ namespace PBTEST
         //LED显示一些东西
         private void led_display(string row1, string row2)
         {
-            // The physical sign always shows ledcontentinf.Row1inf and Row2inf; row1 and row2 only
-            // reach the on-screen labels.
             if (ledconfigdata.LEDTYPE == 0)
             {
                 if (null != led_bx5k1)
@@ -691,9 +687,9 @@ namespace PBTEST
                     Thread.Sleep(200);
                     led_bx5k1.led_clear(0x00, 0x20, 32, 32, 8);
                     Thread.Sleep(200);
-                    led_bx5k1.led_display(ledcontentinf.Row1inf, 0x00, 0x00, 32, 32, 0x00, 0, 0, 0, 1, 4, 10);
+                    led_bx5k1.led_display(row1, 0x00, 0x00, 32, 32, 0x00, 0, 0, 0, 1, 4, 10);
                     Thread.Sleep(400);
-                    led_bx5k1.led_display(ledcontentinf.Row2inf, 0x00, 0x20, 32, 32, 0x00, 0, 0, 0, 3, 1, 4);
+                    led_bx5k1.led_display(row2, 0x00, 0x20, 32, 32, 0x00, 0, 0, 0, 3, 1, 4);
                 }
             }
             else if (ledconfigdata.LEDTYPE == 1)
@@ -703,9 +699,9 @@ namespace PBTEST
                     // The pauses here block the calling thread for about 150 ms in total.
                     led_tj.clearLed_ph();
                     Thread.Sleep(50);
-                    led_tj.writeLed(ledcontentinf.Row1inf, 4);
+                    led_tj.writeLed(row1, 4);
                     Thread.Sleep(50);
-                    led_tj.writeLed(ledcontentinf.Row2inf, 5);
+                    led_tj.writeLed(row2, 5);
                     Thread.Sleep(50);
                 }
             }

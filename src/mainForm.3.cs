@@ -408,7 +408,7 @@ namespace PBTEST
 			// stays queued.
 			if(caculate())
 			{
-				led_display("一轴:"+(vehicleresult.z1pd?"√":"×")+" 二轴:"+(vehicleresult.z1pd?"√":"×"), "驻车:"+(vehicleresult.handbrakepd?"√":"×")+"整车:"+(vehicleresult.totalpd?"√":"×"));
+				led_display("一轴:"+(vehicleresult.z1pd?"√":"×")+" 二轴:"+(vehicleresult.z2pd?"√":"×"), "驻车:"+(vehicleresult.handbrakepd?"√":"×")+"整车:"+(vehicleresult.totalpd?"√":"×"));
 				Thread.Sleep(2000);
 				led_display(carTestedCLHP, "请过车");
 				Thread.Sleep(2000);
@@ -562,7 +562,7 @@ namespace PBTEST
 			led_display(carTestedCLHP, "请二轴上板");
 			int samplec=0;
 			// Only waits here; nothing is sampled until both front weights reach the threshold.
-			while(CHFORCEBUF[chaneldata.Leftfrontweight-1]<judgedata.Leftfrontjudgeweight||CHFORCEBUF[chaneldata.Rightfrontweight-1]<judgedata.Leftfrontjudgeweight)//等待前板重量达到判定重量
+			while(CHFORCEBUF[chaneldata.Leftfrontweight-1]<judgedata.Leftfrontjudgeweight||CHFORCEBUF[chaneldata.Rightfrontweight-1]<judgedata.Rightfrontjudgeweight)//等待前板重量达到判定重量
 			{
 				
 					Thread.Sleep(sampleTime);
@@ -653,7 +653,7 @@ namespace PBTEST
 			{
 				isAxis2BrakeRecordAlive=true;
 				isAxis2BrakeTesting=false;
-				led_display("二轴和:"+axis2brakemodel.BRAKERATE2+"%差:"+axis2brakemodel.UNSTABLERATE2+"%", "左轮重:"+axis1brakemodel.ZH1L+"kg 右轮重:"+axis1brakemodel.ZH1R.ToString()+"kg");
+				led_display("二轴和:"+axis2brakemodel.BRAKERATE2+"%差:"+axis2brakemodel.UNSTABLERATE2+"%", "左轮重:"+axis2brakemodel.ZH2L+"kg 右轮重:"+axis2brakemodel.ZH2R.ToString()+"kg");
 				display_Chart(axis2brakemodel.CLID);
 				SetPanelVisible(panelChart, true);
 			}

@@ -368,7 +368,7 @@ namespace PBTEST
             if (caculate())
             {
                 isTotalRecordAlive = true;
-                led_display("一轴:" + (vehicleresult.z1pd ? "√" : "×") + " 二轴:" + (vehicleresult.z1pd ? "√" : "×"),
+                led_display("一轴:" + (vehicleresult.z1pd ? "√" : "×") + " 二轴:" + (vehicleresult.z2pd ? "√" : "×"),
                                    "驻车:" + (vehicleresult.handbrakepd ? "√" : "×") + "整车:" + (vehicleresult.totalpd ? "√" : "×"));
                 // Each two-second pause holds one sign message long enough to be read before the
                 // next one replaces it.

@@ -7,7 +7,6 @@ using SYS_MODEL;
 using configIni;
 using Dynamometer;
 using LedControl;
-using INIIO;
 using VCM100login;
 
 namespace PBTEST

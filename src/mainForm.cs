@@ -14,7 +14,7 @@ using SYS_MODEL;
 using configIni;
 using VCM100login;
 using System.Data.SqlClient;
-using ledcontrol;
+using LedControl;
 
 
 
