@@ -439,7 +439,8 @@ namespace PBTEST
 
         private void ShowMsg(string str)
         {
-            // This touches a WinForms control, so it must run on the UI thread.
+            // This touches a WinForms control, so a call from the server's threads is posted to the UI thread.
+            if (txtMsg.InvokeRequired) { txtMsg.BeginInvoke(new Action<string>(ShowMsg), str); return; }
             this.txtMsg.AppendText(System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + str + "\r\n");
         }
 

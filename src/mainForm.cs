@@ -266,7 +266,7 @@ namespace PBTEST
                 Socket sokConnection = socketWatch.Accept();
                 try
                 {
-                    lbOnline.Items.Add(sokConnection.RemoteEndPoint.ToString());
+                    lbOnline.BeginInvoke(new Func<object, int>(lbOnline.Items.Add), sokConnection.RemoteEndPoint.ToString());
                     dict.Add(sokConnection.RemoteEndPoint.ToString(), sokConnection);
                     ShowMsg("客户端连接成功！");
                     //创建一个负责通信的线程    
@@ -304,7 +304,7 @@ namespace PBTEST
                     {
                         dict.Remove(sokConnection.RemoteEndPoint.ToString());
                         dictThread.Remove(sokConnection.RemoteEndPoint.ToString());
-                        lbOnline.Items.Remove(sokConnection.RemoteEndPoint.ToString());
+                        lbOnline.BeginInvoke(new Action<object>(lbOnline.Items.Remove), sokConnection.RemoteEndPoint.ToString());
                     }
                     catch
                     {
@@ -320,7 +320,7 @@ namespace PBTEST
                     {
                         dict.Remove(sokConnection.RemoteEndPoint.ToString());
                         dictThread.Remove(sokConnection.RemoteEndPoint.ToString());
-                        lbOnline.Items.Remove(sokConnection.RemoteEndPoint.ToString());
+                        lbOnline.BeginInvoke(new Action<object>(lbOnline.Items.Remove), sokConnection.RemoteEndPoint.ToString());
                     }
                     catch
                     {
@@ -333,7 +333,7 @@ namespace PBTEST
                     {
                         dict.Remove(sokConnection.RemoteEndPoint.ToString());
                         dictThread.Remove(sokConnection.RemoteEndPoint.ToString());
-                        lbOnline.Items.Remove(sokConnection.RemoteEndPoint.ToString());
+                        lbOnline.BeginInvoke(new Action<object>(lbOnline.Items.Remove), sokConnection.RemoteEndPoint.ToString());
                     }
                     catch
                     {

@@ -1,4 +1,4 @@
-using System.IO;
+using System;
 using System.Reflection;
 using Xunit;
 
@@ -22,7 +22,7 @@ namespace PBTEST.Tests
         {
             if (form == null)
             {
-                mainForm.systemSettingControl = new configIni.configDataIni(Path.GetDirectoryName(typeof(CalculationTests).Assembly.Location));
+                mainForm.systemSettingControl = new configIni.configDataIni(AppDomain.CurrentDomain.BaseDirectory);
                 mainForm.stationid = "1";
                 form = new mainForm();
             }

@@ -20,7 +20,7 @@ namespace PBTEST.Tests
         public mainForm Form;
         readonly Thread ui;
 
-        public Station(int boardLx = 1, int testmethod = 0)
+        public Station(int boardLx = 1, int testmethod = 0, Action<configDataIni> setup = null)
         {
             Directory.CreateDirectory(Dir);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "appConfig.ini"), Path.Combine(Dir, "appConfig.ini"));
@@ -36,6 +36,7 @@ namespace PBTEST.Tests
             FPGAdata fpga = ini.getFPGAConfigIni(); fpga.LEDCOM = Touch("COM2"); ini.saveFpgaConfigData(fpga);
             MCUdata mcu = ini.getMCUConfigIni(); mcu.LEDCOM = Touch("COM3"); ini.saveMcuConfigData(mcu);
             PBdata pb = ini.getPBConfigIni(); pb.LEDCOM = Touch("COM4"); ini.savePBConfigData(pb);
+            if (setup != null) setup(ini);
 
             mainForm.pbcontrol = null; mainForm.fpgacontrol = null; mainForm.mcucontrol = null;
             mainForm.led_bx5k1 = null; mainForm.led_tj = null;
