@@ -106,7 +106,7 @@ namespace PBTEST
             this.panel1.BackColor = System.Drawing.Color.SteelBlue;
             this.panel1.Controls.Add(this.label1);
             this.panel1.Location = new System.Drawing.Point(0, 0);
-            this.panel1.Size = new System.Drawing.Size(1270, 50);
+            this.panel1.Size = new System.Drawing.Size(1450, 50);
             this.label1.AutoSize = true;
             this.label1.Font = new System.Drawing.Font("宋体", 20F, System.Drawing.FontStyle.Bold);
             this.label1.ForeColor = System.Drawing.Color.White;
@@ -118,14 +118,14 @@ namespace PBTEST
             this.panel2.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.buttonStart, this.buttonStop, this.buttonDisplayChart, this.buttonVehicleList,
             this.buttonData, this.buttonSettings, this.buttonDemarcate, this.buttonExit});
-            this.panel2.Location = new System.Drawing.Point(0, 740);
-            this.panel2.Size = new System.Drawing.Size(1270, 60);
+            this.panel2.Location = new System.Drawing.Point(0, 770);
+            this.panel2.Size = new System.Drawing.Size(1450, 60);
             System.Windows.Forms.Button[] buttons = { this.buttonStart, this.buttonStop, this.buttonDisplayChart, this.buttonVehicleList, this.buttonData, this.buttonSettings, this.buttonDemarcate, this.buttonExit };
             string[] buttonTexts = { "开始检测", "停止检测", "测试结果", "车辆列表", "数据查询", "设置", "标定", "退出" };
             System.EventHandler[] clicks = { this.buttonStart_Click, this.buttonStop_Click, this.buttonDisplayChart_Click, this.buttonVehicleList_Click, this.buttonData_Click, this.buttonSettings_Click, this.buttonDemarcate_Click, this.buttonExit_Click };
             for (int i = 0; i < 8; i++)
             {
-                buttons[i].Location = new System.Drawing.Point(i < 7 ? 10 + i * 130 : 1140, 10);
+                buttons[i].Location = new System.Drawing.Point(i < 7 ? 10 + i * 130 : 1320, 10);
                 buttons[i].Size = new System.Drawing.Size(120, 40);
                 buttons[i].Text = buttonTexts[i];
                 buttons[i].Click += clicks[i];
@@ -134,8 +134,8 @@ namespace PBTEST
             // panel3: LED 显示屏、光电、上线车辆、网络
             //
             this.panel3.Controls.AddRange(new System.Windows.Forms.Control[] { this.panelLED, this.panel7, this.panel5, this.panel17 });
-            this.panel3.Location = new System.Drawing.Point(1050, 50);
-            this.panel3.Size = new System.Drawing.Size(220, 690);
+            this.panel3.Location = new System.Drawing.Point(1230, 50);
+            this.panel3.Size = new System.Drawing.Size(220, 720);
             this.panelLED.BackColor = System.Drawing.Color.Black;
             this.panelLED.Controls.Add(this.panelLED1);
             this.panelLED.Controls.Add(this.panelLED2);
@@ -181,7 +181,7 @@ namespace PBTEST
             this.comboBoxCarOnLine.Size = new System.Drawing.Size(204, 24);
             this.panel17.Controls.AddRange(new System.Windows.Forms.Control[] { this.label9, this.txtIp, this.label11, this.txtPort, this.label12, this.lbOnline, this.txtMsg });
             this.panel17.Location = new System.Drawing.Point(0, 200);
-            this.panel17.Size = new System.Drawing.Size(220, 490);
+            this.panel17.Size = new System.Drawing.Size(220, 520);
             this.label9.AutoSize = true;
             this.label9.Location = new System.Drawing.Point(8, 8);
             this.label9.Text = "服务器IP";
@@ -198,17 +198,17 @@ namespace PBTEST
             this.lbOnline.Location = new System.Drawing.Point(8, 128);
             this.lbOnline.Size = new System.Drawing.Size(204, 100);
             this.txtMsg.Location = new System.Drawing.Point(8, 236);
-            this.txtMsg.Size = new System.Drawing.Size(204, 246);
+            this.txtMsg.Size = new System.Drawing.Size(204, 276);
             //
             // panel6: 工作区（子窗体加在这里）
             //
             this.panel6.Controls.AddRange(new System.Windows.Forms.Control[] { this.panel4, this.panel8, this.panelChart });
             this.panel6.Location = new System.Drawing.Point(0, 50);
-            this.panel6.Size = new System.Drawing.Size(1050, 690);
+            this.panel6.Size = new System.Drawing.Size(1230, 720);
             this.panel4.BackColor = System.Drawing.Color.Gray;
             this.panel4.Controls.Add(this.pictureBox1);
             this.panel4.Location = new System.Drawing.Point(0, 0);
-            this.panel4.Size = new System.Drawing.Size(1050, 130);
+            this.panel4.Size = new System.Drawing.Size(1230, 130);
             this.pictureBox1.BackColor = System.Drawing.Color.DarkBlue;
             this.pictureBox1.Location = new System.Drawing.Point(14, 66);
             this.pictureBox1.Size = new System.Drawing.Size(220, 60);
@@ -219,7 +219,7 @@ namespace PBTEST
             this.panel9, this.panel10, this.panel11, this.panel12, this.panel13, this.panel14, this.panel15, this.panel16,
             this.panellfw, this.panelrfw, this.panellbw, this.panelrbw, this.panellfb, this.panelrfb, this.panellbb, this.panelrbb});
             this.panel8.Location = new System.Drawing.Point(0, 130);
-            this.panel8.Size = new System.Drawing.Size(1050, 100);
+            this.panel8.Size = new System.Drawing.Size(1230, 100);
             System.Windows.Forms.Panel[] captionPanels = { this.panel9, this.panel10, this.panel11, this.panel12, this.panel13, this.panel14, this.panel15, this.panel16 };
             System.Windows.Forms.Label[] captions = { this.label2, this.label3, this.label4, this.label5, this.label6, this.label7, this.label8, this.label10 };
             string[] captionTexts = { "左前轮重", "右前轮重", "左后轮重", "右后轮重", "左前制动", "右前制动", "左后制动", "右后制动" };
@@ -228,15 +228,15 @@ namespace PBTEST
             for (int i = 0; i < 8; i++)
             {
                 captionPanels[i].Controls.Add(captions[i]);
-                captionPanels[i].Location = new System.Drawing.Point(2 + i * 131, 2);
-                captionPanels[i].Size = new System.Drawing.Size(127, 28);
+                captionPanels[i].Location = new System.Drawing.Point(2 + i * 153, 2);
+                captionPanels[i].Size = new System.Drawing.Size(149, 28);
                 captions[i].AutoSize = true;
-                captions[i].Location = new System.Drawing.Point(30, 6);
+                captions[i].Location = new System.Drawing.Point(45, 6);
                 captions[i].Text = captionTexts[i];
                 valuePanels[i].BackColor = System.Drawing.Color.Black;
                 valuePanels[i].Controls.Add(values[i]);
-                valuePanels[i].Location = new System.Drawing.Point(2 + i * 131, 32);
-                valuePanels[i].Size = new System.Drawing.Size(127, 64);
+                valuePanels[i].Location = new System.Drawing.Point(2 + i * 153, 32);
+                valuePanels[i].Size = new System.Drawing.Size(149, 64);
                 values[i].AutoSize = true;
                 values[i].Font = new System.Drawing.Font("宋体", 26F, System.Drawing.FontStyle.Bold);
                 values[i].ForeColor = System.Drawing.Color.White;
@@ -249,11 +249,11 @@ namespace PBTEST
             this.panelChart.BackColor = System.Drawing.Color.White;
             this.panelChart.Controls.AddRange(new System.Windows.Forms.Control[] { this.panel19, this.panel24, this.panel25, this.panelChart1, this.panelChart2 });
             this.panelChart.Location = new System.Drawing.Point(0, 230);
-            this.panelChart.Size = new System.Drawing.Size(1050, 460);
+            this.panelChart.Size = new System.Drawing.Size(1230, 490);
             this.panelChart.Visible = false;
             this.panel19.Controls.AddRange(new System.Windows.Forms.Control[] { this.panel20, this.panel21, this.panel22, this.panel23, this.button1 });
             this.panel19.Location = new System.Drawing.Point(0, 0);
-            this.panel19.Size = new System.Drawing.Size(1050, 36);
+            this.panel19.Size = new System.Drawing.Size(1230, 36);
             System.Windows.Forms.Panel[] legends = { this.panel20, this.panel21, this.panel22, this.panel23 };
             System.Windows.Forms.Label[] legendLabels = { this.label13, this.label14, this.label15, this.label16 };
             string[] legendTexts = { "左前轮", "右前轮", "左后轮", "右后轮" };
@@ -269,34 +269,34 @@ namespace PBTEST
                 legendLabels[i].Location = new System.Drawing.Point(22, 5);
                 legendLabels[i].Text = legendTexts[i];
             }
-            this.button1.Location = new System.Drawing.Point(960, 4);
+            this.button1.Location = new System.Drawing.Point(1140, 4);
             this.button1.Size = new System.Drawing.Size(80, 28);
             this.button1.Text = "关闭";
             this.button1.Click += new System.EventHandler(this.button1_Click);
             this.panel24.Controls.Add(this.label17);
             this.panel24.Location = new System.Drawing.Point(0, 36);
-            this.panel24.Size = new System.Drawing.Size(525, 28);
+            this.panel24.Size = new System.Drawing.Size(615, 28);
             this.label17.AutoSize = true;
             this.label17.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold);
-            this.label17.Location = new System.Drawing.Point(210, 6);
+            this.label17.Location = new System.Drawing.Point(255, 6);
             this.label17.Text = "制动力曲线";
             this.panel25.Controls.Add(this.label18);
-            this.panel25.Location = new System.Drawing.Point(525, 36);
-            this.panel25.Size = new System.Drawing.Size(525, 28);
+            this.panel25.Location = new System.Drawing.Point(615, 36);
+            this.panel25.Size = new System.Drawing.Size(615, 28);
             this.label18.AutoSize = true;
             this.label18.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Bold);
-            this.label18.Location = new System.Drawing.Point(220, 6);
+            this.label18.Location = new System.Drawing.Point(265, 6);
             this.label18.Text = "轮荷曲线";
             this.panelChart1.Controls.Add(this.chart1);
             this.panelChart1.Location = new System.Drawing.Point(0, 64);
-            this.panelChart1.Size = new System.Drawing.Size(525, 396);
+            this.panelChart1.Size = new System.Drawing.Size(615, 426);
             this.chart1.Location = new System.Drawing.Point(0, 0);
-            this.chart1.Size = new System.Drawing.Size(525, 396);
+            this.chart1.Size = new System.Drawing.Size(615, 426);
             this.panelChart2.Controls.Add(this.chart2);
-            this.panelChart2.Location = new System.Drawing.Point(525, 64);
-            this.panelChart2.Size = new System.Drawing.Size(525, 396);
+            this.panelChart2.Location = new System.Drawing.Point(615, 64);
+            this.panelChart2.Size = new System.Drawing.Size(615, 426);
             this.chart2.Location = new System.Drawing.Point(0, 0);
-            this.chart2.Size = new System.Drawing.Size(525, 396);
+            this.chart2.Size = new System.Drawing.Size(615, 426);
             foreach (System.Windows.Forms.DataVisualization.Charting.Chart chart in new[] { this.chart1, this.chart2 })
             {
                 System.Windows.Forms.DataVisualization.Charting.ChartArea area = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
@@ -324,12 +324,11 @@ namespace PBTEST
             //
             // mainForm
             //
-            this.ClientSize = new System.Drawing.Size(1270, 800);
+            this.ClientSize = new System.Drawing.Size(1450, 830);
             this.Controls.Add(this.panel6);
             this.Controls.Add(this.panel3);
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.panel1);
-            this.Font = new System.Drawing.Font("宋体", 10.5F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "mainForm";
