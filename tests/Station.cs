@@ -69,13 +69,18 @@ namespace PBTEST.Tests
 
         public void Frame(string port, params int[] values)
         {
-            string tmp = Path.Combine(Dir, port + ".tmp");
-            File.WriteAllText(tmp, string.Join(" ", values));
-            File.Copy(tmp, Path.Combine(Dir, port), true);
+            using (StreamWriter w = new StreamWriter(Open(port, FileMode.Create, FileAccess.Write)))
+                w.Write(string.Join(" ", values));
         }
 
         /// <summary>The sign's two rows, as its port file holds them.</summary>
-        public string Sign { get { try { return File.ReadAllText(Path.Combine(Dir, "COM1")); } catch (IOException) { return ""; } } }
+        public string Sign { get { using (StreamReader r = new StreamReader(Open("COM1", FileMode.Open, FileAccess.Read))) return r.ReadToEnd(); } }
+
+        /// <summary>Opens a port file as the stand-ins do, so that neither side refuses the other.</summary>
+        FileStream Open(string port, FileMode mode, FileAccess access)
+        {
+            return new FileStream(Path.Combine(Dir, port), mode, access, FileShare.ReadWrite | FileShare.Delete);
+        }
 
         public T Field<T>(string name)
         {

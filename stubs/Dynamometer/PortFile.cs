@@ -40,7 +40,10 @@ namespace Dynamometer
         {
             try
             {
-                string[] s = File.ReadAllText(path).Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                string text;
+                using (StreamReader r = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
+                    text = r.ReadToEnd();
+                string[] s = text.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                 if (s.Length >= frameLength) frame(Array.ConvertAll(s, int.Parse));
             }
             catch (Exception)

@@ -19,11 +19,16 @@ namespace LedControl
             return File.Exists(path);
         }
 
+        // Called from the UI, test and server threads: one write at a time; the file stays readable meanwhile.
         protected void show(int row, string text)
         {
-            if (row < 0) rows[0] = rows[1] = "";
-            else rows[row] = text;
-            File.WriteAllText(path, rows[0] + "\n" + rows[1] + "\n");
+            lock (rows)
+            {
+                if (row < 0) rows[0] = rows[1] = "";
+                else rows[row] = text;
+                using (StreamWriter w = new StreamWriter(new FileStream(path, FileMode.Create, FileAccess.Write, FileShare.ReadWrite | FileShare.Delete)))
+                    w.Write(rows[0] + "\n" + rows[1] + "\n");
+            }
         }
     }
 
