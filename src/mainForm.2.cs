@@ -103,6 +103,7 @@ namespace PBTEST
                 // On a bind failure no listen thread is started and no clients can connect. Later
                 // sends then find no entry for the device.
                 MessageBox.Show("异常：" + ex.Message);
+                socketWatch.Close();
                 return;
             }
             // Up to 10 pending connections are queued before new attempts are refused.
@@ -394,9 +395,9 @@ namespace PBTEST
             string xmlString = sr.ReadToEnd();
             sr.Close();
             stream.Close();
-            // This rewrites the declaration text to name gbk; if the serialized text holds no
-            // exactly matching declaration, Replace leaves it as it is.
-            xmlString = xmlString.Replace("xml version=\"1.0\"", "xml version=\"1.0\" encoding=\"gbk\"");
+            // This rewrites the declaration text to name utf-8, the encoding the text is sent in; if
+            // the serialized text holds no exactly matching declaration, Replace leaves it as it is.
+            xmlString = xmlString.Replace("xml version=\"1.0\"", "xml version=\"1.0\" encoding=\"utf-8\"");
             // Every outgoing message is logged with a SEND prefix before it is returned.
             INIIO.saveLogInf("SEND:\r\n" + xmlString);
             return xmlString;
@@ -421,7 +422,7 @@ namespace PBTEST
         private void sendMessageToClient(string deviceid, string msgSend)
         {
             string msg = msgSend;
-            // The text is sent as UTF-8 bytes whatever encoding the declaration names.
+            // The text is sent as UTF-8 bytes, the encoding its declaration names.
             byte[] buffer = System.Text.Encoding.UTF8.GetBytes(msg);
             string sendid = "";
             sendid = deviceid;
@@ -433,7 +434,7 @@ namespace PBTEST
             else
             {
                 // deviceid selects which connected client socket receives the reply.
-                dict[sendid].Send(buffer);
+                lock (dict) dict[sendid].Send(buffer);
             }
         }
 

@@ -453,16 +453,16 @@ namespace PBTEST
                         // zero, even if count is not. By then the summary record and serial number
                         // are already saved, so only the process data and isResultAlive are
                         // skipped.
-                        zleftfrontweight.Remove(zleftfrontweight.Length - 1);
-                        zrightfrontweight.Remove(zrightfrontweight.Length - 1);
-                        zleftfrontbrake.Remove(zleftfrontbrake.Length - 1);
-                        zrightfrontbrake.Remove(zrightfrontbrake.Length - 1);
-                        zleftbackweight.Remove(zleftbackweight.Length - 1);
-                        zrightbackweight.Remove(zrightbackweight.Length - 1);
-                        zleftbackbrake.Remove(zleftbackbrake.Length - 1);
-                        zrightbackbrake.Remove(zrightbackbrake.Length - 1);
-                        zlefthandbrake.Remove(zlefthandbrake.Length - 1);
-                        zrighthandbrake.Remove(zrighthandbrake.Length - 1);
+                        zleftfrontweight = zleftfrontweight.Remove(zleftfrontweight.Length - 1);
+                        zrightfrontweight = zrightfrontweight.Remove(zrightfrontweight.Length - 1);
+                        zleftfrontbrake = zleftfrontbrake.Remove(zleftfrontbrake.Length - 1);
+                        zrightfrontbrake = zrightfrontbrake.Remove(zrightfrontbrake.Length - 1);
+                        zleftbackweight = zleftbackweight.Remove(zleftbackweight.Length - 1);
+                        zrightbackweight = zrightbackweight.Remove(zrightbackweight.Length - 1);
+                        zleftbackbrake = zleftbackbrake.Remove(zleftbackbrake.Length - 1);
+                        zrightbackbrake = zrightbackbrake.Remove(zrightbackbrake.Length - 1);
+                        zlefthandbrake = zlefthandbrake.Remove(zlefthandbrake.Length - 1);
+                        zrighthandbrake = zrighthandbrake.Remove(zrighthandbrake.Length - 1);
                         processdatamodel.CLID = carTested.CLID;
                         processdatamodel.Z1LLZ = zleftfrontweight;
                         processdatamodel.Z1RLZ = zrightfrontweight;
@@ -494,14 +494,14 @@ namespace PBTEST
                             zleftbackbrake = zleftbackbrake + leftbackbrakeList[i].ToString() + ",";
                             zrightbackbrake = zrightbackbrake + rightbackbrakeList[i].ToString() + ",";
                         }
-                        zleftfrontweight.Remove(zleftfrontweight.Length - 1);
-                        zrightfrontweight.Remove(zrightfrontweight.Length - 1);
-                        zleftfrontbrake.Remove(zleftfrontbrake.Length - 1);
-                        zrightfrontbrake.Remove(zrightfrontbrake.Length - 1);
-                        zleftbackweight.Remove(zleftbackweight.Length - 1);
-                        zrightbackweight.Remove(zrightbackweight.Length - 1);
-                        zleftbackbrake.Remove(zleftbackbrake.Length - 1);
-                        zrightbackbrake.Remove(zrightbackbrake.Length - 1);
+                        zleftfrontweight = zleftfrontweight.Remove(zleftfrontweight.Length - 1);
+                        zrightfrontweight = zrightfrontweight.Remove(zrightfrontweight.Length - 1);
+                        zleftfrontbrake = zleftfrontbrake.Remove(zleftfrontbrake.Length - 1);
+                        zrightfrontbrake = zrightfrontbrake.Remove(zrightfrontbrake.Length - 1);
+                        zleftbackweight = zleftbackweight.Remove(zleftbackweight.Length - 1);
+                        zrightbackweight = zrightbackweight.Remove(zrightbackweight.Length - 1);
+                        zleftbackbrake = zleftbackbrake.Remove(zleftbackbrake.Length - 1);
+                        zrightbackbrake = zrightbackbrake.Remove(zrightbackbrake.Length - 1);
                         brakeprocessdatamodel.CLID = carTested.CLID;
                         brakeprocessdatamodel.Z1LLZ = zleftfrontweight;
                         brakeprocessdatamodel.Z1RLZ = zrightfrontweight;
@@ -528,8 +528,8 @@ namespace PBTEST
                             zlefthandbrake = zlefthandbrake + lefthandbrakeList[i].ToString() + ",";
                             zrighthandbrake = zrighthandbrake + righthandbrakeList[i].ToString() + ",";
                         }
-                        zlefthandbrake.Remove(zlefthandbrake.Length - 1);
-                        zrighthandbrake.Remove(zrighthandbrake.Length - 1);
+                        zlefthandbrake = zlefthandbrake.Remove(zlefthandbrake.Length - 1);
+                        zrighthandbrake = zrighthandbrake.Remove(zrighthandbrake.Length - 1);
                         handbrakeprocessdatamodel.CLID = carTested.CLID;
                         handbrakeprocessdatamodel.Z1LLZ = zleftfrontweight;
                         handbrakeprocessdatamodel.Z1RLZ = zrightfrontweight;
@@ -562,14 +562,14 @@ namespace PBTEST
                             zleftbackbrake = zleftbackbrake + "0" + ",";
                             zrightbackbrake = zrightbackbrake + "0" + ",";
                         }
-                        zleftfrontweight.Remove(zleftfrontweight.Length - 1);
-                        zrightfrontweight.Remove(zrightfrontweight.Length - 1);
-                        zleftfrontbrake.Remove(zleftfrontbrake.Length - 1);
-                        zrightfrontbrake.Remove(zrightfrontbrake.Length - 1);
-                        zleftbackweight.Remove(zleftbackweight.Length - 1);
-                        zrightbackweight.Remove(zrightbackweight.Length - 1);
-                        zleftbackbrake.Remove(zleftbackbrake.Length - 1);
-                        zrightbackbrake.Remove(zrightbackbrake.Length - 1);
+                        zleftfrontweight = zleftfrontweight.Remove(zleftfrontweight.Length - 1);
+                        zrightfrontweight = zrightfrontweight.Remove(zrightfrontweight.Length - 1);
+                        zleftfrontbrake = zleftfrontbrake.Remove(zleftfrontbrake.Length - 1);
+                        zrightfrontbrake = zrightfrontbrake.Remove(zrightfrontbrake.Length - 1);
+                        zleftbackweight = zleftbackweight.Remove(zleftbackweight.Length - 1);
+                        zrightbackweight = zrightbackweight.Remove(zrightbackweight.Length - 1);
+                        zleftbackbrake = zleftbackbrake.Remove(zleftbackbrake.Length - 1);
+                        zrightbackbrake = zrightbackbrake.Remove(zrightbackbrake.Length - 1);
                         axis1processdatamodel.CLID = carTested.CLID;
                         axis1processdatamodel.Z1LLZ = zleftfrontweight;
                         axis1processdatamodel.Z1RLZ = zrightfrontweight;
@@ -601,14 +601,14 @@ namespace PBTEST
                             zleftfrontbrake = zleftfrontbrake + "0" + ",";
                             zrightfrontbrake = zrightfrontbrake + "0" + ",";
                         }
-                        zleftfrontweight.Remove(zleftfrontweight.Length - 1);
-                        zrightfrontweight.Remove(zrightfrontweight.Length - 1);
-                        zleftfrontbrake.Remove(zleftfrontbrake.Length - 1);
-                        zrightfrontbrake.Remove(zrightfrontbrake.Length - 1);
-                        zleftbackweight.Remove(zleftbackweight.Length - 1);
-                        zrightbackweight.Remove(zrightbackweight.Length - 1);
-                        zleftbackbrake.Remove(zleftbackbrake.Length - 1);
-                        zrightbackbrake.Remove(zrightbackbrake.Length - 1);
+                        zleftfrontweight = zleftfrontweight.Remove(zleftfrontweight.Length - 1);
+                        zrightfrontweight = zrightfrontweight.Remove(zrightfrontweight.Length - 1);
+                        zleftfrontbrake = zleftfrontbrake.Remove(zleftfrontbrake.Length - 1);
+                        zrightfrontbrake = zrightfrontbrake.Remove(zrightfrontbrake.Length - 1);
+                        zleftbackweight = zleftbackweight.Remove(zleftbackweight.Length - 1);
+                        zrightbackweight = zrightbackweight.Remove(zrightbackweight.Length - 1);
+                        zleftbackbrake = zleftbackbrake.Remove(zleftbackbrake.Length - 1);
+                        zrightbackbrake = zrightbackbrake.Remove(zrightbackbrake.Length - 1);
                         axis2processdatamodel.CLID = carTested.CLID;
                         axis2processdatamodel.Z1LLZ = zleftfrontweight;
                         axis2processdatamodel.Z1RLZ = zrightfrontweight;

@@ -267,13 +267,13 @@ namespace PBTEST
                 try
                 {
                     lbOnline.BeginInvoke(new Func<object, int>(lbOnline.Items.Add), sokConnection.RemoteEndPoint.ToString());
-                    dict.Add(sokConnection.RemoteEndPoint.ToString(), sokConnection);
+                    lock (dict) dict.Add(sokConnection.RemoteEndPoint.ToString(), sokConnection);
                     ShowMsg("客户端连接成功！");
                     //创建一个负责通信的线程    
                     Thread thr = new Thread(RecMsg);
                     thr.IsBackground = true;
                     thr.Start(sokConnection);
-                    dictThread.Add(sokConnection.RemoteEndPoint.ToString(), thr);
+                    lock (dict) dictThread.Add(sokConnection.RemoteEndPoint.ToString(), thr);
                 }
                 catch (Exception ex)
                 {
@@ -287,6 +287,8 @@ namespace PBTEST
         void RecMsg(object sokConnectionparn)
         {
             Socket sokConnection = sokConnectionparn as Socket;
+            // A message may arrive in several receives; its bytes are kept until it ends.
+            MemoryStream received = new MemoryStream();
             while (true)
             {
                 byte[] arrMsgRec = new byte[2048 * 1024];
@@ -302,13 +304,17 @@ namespace PBTEST
                     //提出socket与线程的关联  
                     try
                     {
-                        dict.Remove(sokConnection.RemoteEndPoint.ToString());
-                        dictThread.Remove(sokConnection.RemoteEndPoint.ToString());
+                        lock (dict)
+                        {
+                            dict.Remove(sokConnection.RemoteEndPoint.ToString());
+                            dictThread.Remove(sokConnection.RemoteEndPoint.ToString());
+                        }
                         lbOnline.BeginInvoke(new Action<object>(lbOnline.Items.Remove), sokConnection.RemoteEndPoint.ToString());
                     }
                     catch
                     {
                     }
+                    sokConnection.Close();
                     return;
                 }
                 catch (Exception ex)
@@ -318,36 +324,55 @@ namespace PBTEST
                     //提出socket与线程的关联  
                     try
                     {
-                        dict.Remove(sokConnection.RemoteEndPoint.ToString());
-                        dictThread.Remove(sokConnection.RemoteEndPoint.ToString());
+                        lock (dict)
+                        {
+                            dict.Remove(sokConnection.RemoteEndPoint.ToString());
+                            dictThread.Remove(sokConnection.RemoteEndPoint.ToString());
+                        }
                         lbOnline.BeginInvoke(new Action<object>(lbOnline.Items.Remove), sokConnection.RemoteEndPoint.ToString());
                     }
                     catch
                     {
                     }
+                    sokConnection.Close();
                     return;
                 }
                 if (length == 0)
                 {
                     try
                     {
-                        dict.Remove(sokConnection.RemoteEndPoint.ToString());
-                        dictThread.Remove(sokConnection.RemoteEndPoint.ToString());
+                        lock (dict)
+                        {
+                            dict.Remove(sokConnection.RemoteEndPoint.ToString());
+                            dictThread.Remove(sokConnection.RemoteEndPoint.ToString());
+                        }
                         lbOnline.BeginInvoke(new Action<object>(lbOnline.Items.Remove), sokConnection.RemoteEndPoint.ToString());
                     }
                     catch
                     {
                     }
+                    sokConnection.Close();
                     return;
                 }
-                String strMsgRec = Encoding.UTF8.GetString(arrMsgRec, 0, length);
+                received.Write(arrMsgRec, 0, length);
+                String strMsgRec = Encoding.UTF8.GetString(received.ToArray());
                 bool isEnd = strMsgRec.Trim().EndsWith("/Message>");//判断是否接受结束;
                 if (isEnd)
                 {
-
+                    received.SetLength(0);
                     ini.INIIO.saveLogInf("RECEIVED:\r\n" + strMsgRec);
-                    string messagename = ReadACKname(strMsgRec);
-                    requestID = sokConnection.RemoteEndPoint.ToString();
+                    string messagename;
+                    try
+                    {
+                        messagename = ReadACKname(strMsgRec);
+                    }
+                    catch (Exception ex)
+                    {
+                        ShowMsg("异常：" + ex.Message);
+                        ini.INIIO.saveLogInf("异常:\r\n" + ex.Message);
+                        continue;
+                    }
+                    string requestID = sokConnection.RemoteEndPoint.ToString();
                     switch (messagename)
                     {
                         case "startBrake":

@@ -98,15 +98,15 @@ namespace PBTEST
         /// </summary>
         private void initPrinter()
         {
-            // Adds to the existing items without clearing them, so each call appends the printer
-            // list again.
+            // The list is filled anew, so a second call does not list the printers twice.
+            comboBoxPRINTERNAME.Items.Clear();
             foreach (String fPrinterName in LocalPrinter.GetLocalPrinters())
                 comboBoxPRINTERNAME.Items.Add(fPrinterName);
         }
 
         private void buttonDEFAULT_Click(object sender, EventArgs e)
         {
-            // This only appends the local printers again; no setting is reset.
+            // This only lists the local printers again; no setting is reset.
             initPrinter();
         }
 
@@ -142,10 +142,18 @@ namespace PBTEST
             chaneldata.Lefthandbrake = comboBoxLHB.SelectedIndex + 1;
             chaneldata.Righthandbrake = comboBoxRHB.SelectedIndex + 1;
             //判定值
-            judgedata.Leftfrontjudgeweight = int.Parse(textBoxLFWPDZ.Text);
-            judgedata.Rightfrontjudgeweight = int.Parse(textBoxRFWPDZ.Text);
-            judgedata.Leftbackjudgeweight = int.Parse(textBoxLBWPDZ.Text);
-            judgedata.Rightbackjudgeweight = int.Parse(textBoxRBWPDZ.Text);
+            try
+            {
+                judgedata.Leftfrontjudgeweight = int.Parse(textBoxLFWPDZ.Text);
+                judgedata.Rightfrontjudgeweight = int.Parse(textBoxRFWPDZ.Text);
+                judgedata.Leftbackjudgeweight = int.Parse(textBoxLBWPDZ.Text);
+                judgedata.Rightbackjudgeweight = int.Parse(textBoxRBWPDZ.Text);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("判定值必须是整数！", "提示");
+                return;
+            }
             //系统设置
             syssettingdata.IsAutoZero = radioButtonENABLEAUTOZERO.Checked;
             syssettingdata.IsAutoStartTest = checkBoxAUTOSTART.Checked;

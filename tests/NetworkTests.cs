@@ -1,4 +1,10 @@
+using System.IO;
+using System.Net.Sockets;
+using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 namespace PBTEST.Tests
@@ -34,6 +40,42 @@ namespace PBTEST.Tests
                     "readBrakeResult", "readHandBrakeProcessData", "readRealTimeData" })
                     Answers(st, command, "-1", "系统工作在单机状态");
                 Answers(st, "stopTest", "1", "已停止测试");
+                // Read as the declaration says, the answer's text comes out as it was sent.
+                XmlDocument answer = new XmlDocument();
+                answer.Load(new MemoryStream(Encoding.UTF8.GetBytes(st.Send("checkState"))));
+                Assert.Equal("系统工作在单机状态", answer.SelectSingleNode("//ErrorMessage").InnerText);
+            }
+        }
+
+        static void Write(NetworkStream stream, string text)
+        {
+            byte[] data = Encoding.UTF8.GetBytes(text);
+            stream.Write(data, 0, data.Length);
+        }
+
+        [Fact]
+        public void AMalformedMessageIsSkippedAndOneInTwoPartsIsAnswered()
+        {
+            using (Station st = new Station())
+            using (TcpClient client = new TcpClient("127.0.0.1", st.Port))
+            {
+                client.NoDelay = true;
+                client.ReceiveTimeout = 10000;
+                NetworkStream stream = client.GetStream();
+                Write(stream, "<Message Device=\"LINE01\"></Message>");
+                Station.WaitFor(() => st.OnUi(() => st.Field<RichTextBox>("txtMsg").Text).Contains("异常"), 5, "the malformed message");
+                Write(stream, "<Message Device=\"LINE01\"><Request Na");
+                System.Threading.Thread.Sleep(300);
+                Write(stream, "me=\"checkState\" /></Message>");
+                StreamReader answer = new StreamReader(stream, Encoding.UTF8);
+                Task<string> respond = Task.Run(() =>
+                {
+                    string line = "";
+                    while (line != null && !line.Contains("<Respond")) line = answer.ReadLine();
+                    return line;
+                });
+                Assert.True(respond.Wait(10000), "no answer");
+                Assert.Contains("<Respond Name=\"checkState\">", respond.Result);
             }
         }
 
@@ -55,8 +97,10 @@ namespace PBTEST.Tests
                 Assert.Equal(new[] { "1", "300", "200", "140", "63.3", "10", "1100", "60.9" },
                     new[] { Value(result, "Result"), Value(result, "ZH1L"), Value(result, "MAXBRAKE1L"), Value(result, "MAXBRAKE2R"),
                         Value(result, "BRAKERATE1"), Value(result, "UNSTABLERATE1"), Value(result, "TOTALZH"), Value(result, "TOTALBRAKERATE") });
-                Assert.StartsWith("0,", Value(st.Send("readBrakeProcessData"), "Z1LZD"));
-                Assert.Contains(",200,", Value(st.Send("readBrakeProcessData"), "Z1LZD"));
+                string curve = Value(st.Send("readBrakeProcessData"), "Z1LZD");
+                Assert.StartsWith("0,", curve);
+                Assert.Contains(",200,", curve);
+                Assert.EndsWith("200", curve);
                 string live = st.Send("readRealTimeData");
                 Assert.Equal("300", Value(live, "LFZZ"));
                 Assert.Equal("140", Value(live, "RBZD"));

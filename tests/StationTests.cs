@@ -91,20 +91,20 @@ namespace PBTEST.Tests
             {
                 carWaitModel car = Register("测F" + Guid.NewGuid().ToString("N").Substring(0, 5));
                 StartFromWaitList(st, car);
-                // Both axles on the plates, braking: axle 1 380 of 600, axle 2 290 of 500.
-                st.Plates(300, 200, 300, 180, 250, 150, 250, 140, 1);
+                // Both axles on the plates, braking: axle 1 380 of 600, axle 2 290 of 500 but 200 against 90.
+                st.Plates(300, 200, 300, 180, 250, 200, 250, 90, 1);
                 Station.WaitFor(() => st.Sign.Contains("请起步"), 20, "the drive-off prompt");
                 // The rear axle leaves the back plates and stands on the front ones with the parking brake on.
                 st.Plates(250, 120, 250, 110, 0, 0, 0, 0, 1);
-                Station.WaitFor(() => st.Sign == "一轴:√ 二轴:√\n驻车:√整车:√\n", 20, "the verdicts");
+                Station.WaitFor(() => st.Sign == "一轴:√ 二轴:×\n驻车:√整车:√\n", 20, "the verdicts");
                 st.Plates(0, 0, 0, 0, 0, 0, 0, 0, 0);
                 Station.WaitFor(() => !st.Form.isTesting && st.OnUi(() => st.Field<Panel>("panelChart").Visible), 15, "the chart panel");
 
                 recordModel saved = mainForm.vcmlogin.getCarInfatDetectListByCLID(car.CLID);
-                Assert.Equal(new[] { "300", "200", "180", "150", "140", "63.3", "58", "1100", "670", "60.9", "230", "20.9", "√" },
+                Assert.Equal(new[] { "300", "200", "180", "200", "90", "63.3", "58", "1100", "670", "60.9", "230", "20.9", "√" },
                     new[] { saved.ZH1L, saved.MAXBRAKE1L, saved.MAXBRAKE1R, saved.MAXBRAKE2L, saved.MAXBRAKE2R, saved.BRAKERATE1, saved.BRAKERATE2,
                         saved.TOTALZH, saved.TOTALMAXBRAKE, saved.TOTALBRAKERATE, saved.HANDBRAKE, saved.HANDBRAKERATE, saved.TOTALPD });
-                Assert.Contains("200", mainForm.vcmlogin.getProcessDataByCLID(car.CLID).Z1LZD);
+                Assert.EndsWith(",200", mainForm.vcmlogin.getProcessDataByCLID(car.CLID).Z1LZD);
                 Assert.Equal("-2", mainForm.vcmlogin.getCarInfatWaitList(car.CLHP, "02").CLID);
                 Assert.True(st.OnUi(() => st.Field<Chart>("chart1").Series["lfb"].Points.Count) > 0);
 
@@ -113,6 +113,35 @@ namespace PBTEST.Tests
                 Assert.Equal(1, st.OnUi(() => st.Field<Panel>("panel6").Controls.Find("测试结果", false).Length));
                 st.Click("button1_Click");
                 Station.WaitFor(() => !st.OnUi(() => st.Field<Panel>("panelChart").Visible), 5, "the chart panel to close");
+            }
+        }
+
+        [Fact]
+        public void SettingsKeepTheJudgeValuesWhenOneIsNotANumber()
+        {
+            using (Station st = new Station())
+            {
+                st.Click("buttonSettings_Click");
+                settings form = st.OnUi(() => (settings)st.Field<Panel>("panel6").Controls["settings"]);
+                bool told = false;
+                st.OnUi(() =>
+                {
+                    form.Controls.Find("textBoxLFWPDZ", true)[0].Text = "1o0";
+                    // Closes the message box that the click shows.
+                    Timer close = new Timer { Interval = 100 };
+                    close.Tick += (s, e) =>
+                    {
+                        foreach (Form box in System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<Form>(Application.OpenForms)))
+                            if (box.Text == "提示") { told = true; box.Close(); }
+                    };
+                    close.Start();
+                    typeof(settings).GetMethod("buttonOK_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { null, EventArgs.Empty });
+                    close.Stop();
+                    return 0;
+                });
+                Assert.True(told);
+                Assert.Equal(mainForm.judgedata.Leftfrontjudgeweight, new configIni.configDataIni(st.Dir).getJudgeConfigIni().Leftfrontjudgeweight);
             }
         }
 
