@@ -17,7 +17,7 @@ namespace PBTEST
         {
             // Both lookups happen before any check. Neither result is tested for null here, only
             // for a CLID of "-2".
-            recordModel rdenerC = vcmlogin.getCarInfatDetectListByCLID(clid);
+            recordModel detectRecord = vcmlogin.getCarInfatDetectListByCLID(clid);
             processData processdata = vcmlogin.getProcessDataByCLID(clid);
             // Clearing comes before the "-2" check so a failed lookup never leaves the previous
             // vehicle's curves on screen.
@@ -31,7 +31,7 @@ namespace PBTEST
             chart2.Series["rbb"].Points.Clear();
             // A CLID of "-2" on either record skips all plotting, so the charts stay blank rather
             // than showing half a test.
-            if (processdata.CLID != "-2" && rdenerC.CLID != "-2")
+            if (processdata.CLID != "-2" && detectRecord.CLID != "-2")
             {
                 // JCLX "0", "1", "3" and "4" run identical bodies. A change to scaling or series
                 // mapping must be repeated in all four, or the charts will differ by test type.
@@ -63,17 +63,17 @@ namespace PBTEST
                         // s.
                         S[i] = i * 0.005;
                     }
-                    // Entries that float.Parse rejects come back as 0 from stringToInt. A
+                    // Entries that float.Parse rejects come back as 0 from stringToFloat. A
                     // malformed sample therefore plots as a zero dip instead of aborting the
                     // display.
-                    z1llz_data = Array.ConvertAll<string, float>(Z1LLZ, stringToInt);
-                    z1rlz_data = Array.ConvertAll<string, float>(Z1RLZ, stringToInt);
-                    z1lzd_data = Array.ConvertAll<string, float>(Z1LZD, stringToInt);
-                    z1rzd_data = Array.ConvertAll<string, float>(Z1RZD, stringToInt);
-                    z2llz_data = Array.ConvertAll<string, float>(Z2LLZ, stringToInt);
-                    z2rlz_data = Array.ConvertAll<string, float>(Z2RLZ, stringToInt);
-                    z2lzd_data = Array.ConvertAll<string, float>(Z2LZD, stringToInt);
-                    z2rzd_data = Array.ConvertAll<string, float>(Z2RZD, stringToInt);
+                    z1llz_data = Array.ConvertAll<string, float>(Z1LLZ, stringToFloat);
+                    z1rlz_data = Array.ConvertAll<string, float>(Z1RLZ, stringToFloat);
+                    z1lzd_data = Array.ConvertAll<string, float>(Z1LZD, stringToFloat);
+                    z1rzd_data = Array.ConvertAll<string, float>(Z1RZD, stringToFloat);
+                    z2llz_data = Array.ConvertAll<string, float>(Z2LLZ, stringToFloat);
+                    z2rlz_data = Array.ConvertAll<string, float>(Z2RLZ, stringToFloat);
+                    z2lzd_data = Array.ConvertAll<string, float>(Z2LZD, stringToFloat);
+                    z2rzd_data = Array.ConvertAll<string, float>(Z2RZD, stringToFloat);
                     // The X axis ends one step past the last sample. For example, 400 samples put
                     // the last point at 1.995 s and the axis end at 2.0 s.
                     chart2.ChartAreas[0].AxisX.Maximum = Z1LLZ.Count<string>() * 0.005;
@@ -86,10 +86,10 @@ namespace PBTEST
                     // int.Parse has no guard here. A stored maximum that is not plain integer text
                     // throws out of display_Chart after the charts were cleared. Starting from 0
                     // means negative maxima never lower the scale below 100.
-                    if (int.Parse(rdenerC.MAXBRAKE1L) > MaxBrake) MaxBrake = int.Parse(rdenerC.MAXBRAKE1L);
-                    if (int.Parse(rdenerC.MAXBRAKE1R) > MaxBrake) MaxBrake = int.Parse(rdenerC.MAXBRAKE1R);
-                    if (int.Parse(rdenerC.MAXBRAKE2L) > MaxBrake) MaxBrake = int.Parse(rdenerC.MAXBRAKE2L);
-                    if (int.Parse(rdenerC.MAXBRAKE2R) > MaxBrake) MaxBrake = int.Parse(rdenerC.MAXBRAKE2R);
+                    if (int.Parse(detectRecord.MAXBRAKE1L) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE1L);
+                    if (int.Parse(detectRecord.MAXBRAKE1R) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE1R);
+                    if (int.Parse(detectRecord.MAXBRAKE2L) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE2L);
+                    if (int.Parse(detectRecord.MAXBRAKE2R) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE2R);
                     // Integer division floors the peak to whole hundreds, then 100 of headroom is
                     // added. For example, a peak of 1234 gives 1200 + 100 = 1300, and 1200 exactly
                     // also gives 1300. The scale comes from the recorded maxima, not from the
@@ -97,10 +97,10 @@ namespace PBTEST
                     chart1.ChartAreas[0].AxisY.Maximum = MaxBrake / 100 * 100 + 100;
 
                     MaxZH = 0;
-                    if (int.Parse(rdenerC.ZH1L) > MaxZH) MaxZH = int.Parse(rdenerC.ZH1L);
-                    if (int.Parse(rdenerC.ZH1R) > MaxZH) MaxZH = int.Parse(rdenerC.ZH1R);
-                    if (int.Parse(rdenerC.ZH2L) > MaxZH) MaxZH = int.Parse(rdenerC.ZH2L);
-                    if (int.Parse(rdenerC.ZH2R) > MaxZH) MaxZH = int.Parse(rdenerC.ZH2R);
+                    if (int.Parse(detectRecord.ZH1L) > MaxZH) MaxZH = int.Parse(detectRecord.ZH1L);
+                    if (int.Parse(detectRecord.ZH1R) > MaxZH) MaxZH = int.Parse(detectRecord.ZH1R);
+                    if (int.Parse(detectRecord.ZH2L) > MaxZH) MaxZH = int.Parse(detectRecord.ZH2L);
+                    if (int.Parse(detectRecord.ZH2R) > MaxZH) MaxZH = int.Parse(detectRecord.ZH2R);
                     // Same flooring with 200 of headroom. For example, a peak of 1234 gives 1200 +
                     // 200 = 1400.
                     chart2.ChartAreas[0].AxisY.Maximum = MaxZH / 100 * 100 + 200;
@@ -143,14 +143,14 @@ namespace PBTEST
                     {
                         S[i] = i * 0.005;
                     }
-                    z1llz_data = Array.ConvertAll<string, float>(Z1LLZ, stringToInt);
-                    z1rlz_data = Array.ConvertAll<string, float>(Z1RLZ, stringToInt);
-                    z1lzd_data = Array.ConvertAll<string, float>(Z1LZD, stringToInt);
-                    z1rzd_data = Array.ConvertAll<string, float>(Z1RZD, stringToInt);
-                    z2llz_data = Array.ConvertAll<string, float>(Z2LLZ, stringToInt);
-                    z2rlz_data = Array.ConvertAll<string, float>(Z2RLZ, stringToInt);
-                    z2lzd_data = Array.ConvertAll<string, float>(Z2LZD, stringToInt);
-                    z2rzd_data = Array.ConvertAll<string, float>(Z2RZD, stringToInt);
+                    z1llz_data = Array.ConvertAll<string, float>(Z1LLZ, stringToFloat);
+                    z1rlz_data = Array.ConvertAll<string, float>(Z1RLZ, stringToFloat);
+                    z1lzd_data = Array.ConvertAll<string, float>(Z1LZD, stringToFloat);
+                    z1rzd_data = Array.ConvertAll<string, float>(Z1RZD, stringToFloat);
+                    z2llz_data = Array.ConvertAll<string, float>(Z2LLZ, stringToFloat);
+                    z2rlz_data = Array.ConvertAll<string, float>(Z2RLZ, stringToFloat);
+                    z2lzd_data = Array.ConvertAll<string, float>(Z2LZD, stringToFloat);
+                    z2rzd_data = Array.ConvertAll<string, float>(Z2RZD, stringToFloat);
 
                     chart1.ChartAreas[0].AxisX.Maximum = Z1LLZ.Count<string>() * 0.005;
                     chart2.ChartAreas[0].AxisX.Maximum = Z1LLZ.Count<string>() * 0.005;
@@ -159,17 +159,17 @@ namespace PBTEST
                     int MaxZH;
 
                     MaxBrake = 0;
-                    if (int.Parse(rdenerC.MAXBRAKE1L) > MaxBrake) MaxBrake = int.Parse(rdenerC.MAXBRAKE1L);
-                    if (int.Parse(rdenerC.MAXBRAKE1R) > MaxBrake) MaxBrake = int.Parse(rdenerC.MAXBRAKE1R);
-                    if (int.Parse(rdenerC.MAXBRAKE2L) > MaxBrake) MaxBrake = int.Parse(rdenerC.MAXBRAKE2L);
-                    if (int.Parse(rdenerC.MAXBRAKE2R) > MaxBrake) MaxBrake = int.Parse(rdenerC.MAXBRAKE2R);
+                    if (int.Parse(detectRecord.MAXBRAKE1L) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE1L);
+                    if (int.Parse(detectRecord.MAXBRAKE1R) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE1R);
+                    if (int.Parse(detectRecord.MAXBRAKE2L) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE2L);
+                    if (int.Parse(detectRecord.MAXBRAKE2R) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE2R);
                     chart1.ChartAreas[0].AxisY.Maximum = MaxBrake / 100 * 100 + 100;
 
                     MaxZH = 0;
-                    if (int.Parse(rdenerC.ZH1L) > MaxZH) MaxZH = int.Parse(rdenerC.ZH1L);
-                    if (int.Parse(rdenerC.ZH1R) > MaxZH) MaxZH = int.Parse(rdenerC.ZH1R);
-                    if (int.Parse(rdenerC.ZH2L) > MaxZH) MaxZH = int.Parse(rdenerC.ZH2L);
-                    if (int.Parse(rdenerC.ZH2R) > MaxZH) MaxZH = int.Parse(rdenerC.ZH2R);
+                    if (int.Parse(detectRecord.ZH1L) > MaxZH) MaxZH = int.Parse(detectRecord.ZH1L);
+                    if (int.Parse(detectRecord.ZH1R) > MaxZH) MaxZH = int.Parse(detectRecord.ZH1R);
+                    if (int.Parse(detectRecord.ZH2L) > MaxZH) MaxZH = int.Parse(detectRecord.ZH2L);
+                    if (int.Parse(detectRecord.ZH2R) > MaxZH) MaxZH = int.Parse(detectRecord.ZH2R);
                     chart2.ChartAreas[0].AxisY.Maximum = MaxZH / 100 * 100 + 200;
 
 
@@ -192,8 +192,8 @@ namespace PBTEST
                     // call set.
                     string[] ZCLZD = processdata.ZCLZD.Split(',');
                     string[] ZCRZD = processdata.ZCRZD.Split(',');
-                    float[] zcllz_data = new float[ZCLZD.Count<string>()];
-                    float[] zcrlz_data = new float[ZCRZD.Count<string>()];
+                    float[] zclzd_data = new float[ZCLZD.Count<string>()];
+                    float[] zcrzd_data = new float[ZCRZD.Count<string>()];
                     // The time base is sized from ZCLZD. ZCRZD must have at least as many samples,
                     // or indexing it throws.
                     double[] S = new double[ZCLZD.Count<string>()];
@@ -201,8 +201,8 @@ namespace PBTEST
                     {
                         S[i] = i * 0.005;
                     }
-                    zcllz_data = Array.ConvertAll<string, float>(ZCLZD, stringToInt);
-                    zcrlz_data = Array.ConvertAll<string, float>(ZCRZD, stringToInt);
+                    zclzd_data = Array.ConvertAll<string, float>(ZCLZD, stringToFloat);
+                    zcrzd_data = Array.ConvertAll<string, float>(ZCRZD, stringToFloat);
 
                     // For example, 600 samples give an axis end of 3.0 s.
                     chart1.ChartAreas[0].AxisX.Maximum = ZCLZD.Count<string>() * 0.005;
@@ -213,26 +213,26 @@ namespace PBTEST
                     // Unlike the other branches, this scale comes from the sampled curves
                     // themselves, since no recorded maxima are read here. Starting at 0 means
                     // all-negative curves scale as if the peak were 0.
-                    float maxzczx = 0;
-                    float maxzcys = 0;
+                    float maxzclzd = 0;
+                    float maxzcrzd = 0;
                     for (int i = 0; i < ZCLZD.Count<string>(); i++)
                     {
-                        if (zcllz_data[i] > maxzczx)
-                            maxzczx = zcllz_data[i];
-                        if (zcrlz_data[i] > maxzcys)
-                            maxzcys = zcrlz_data[i];
+                        if (zclzd_data[i] > maxzclzd)
+                            maxzclzd = zclzd_data[i];
+                        if (zcrzd_data[i] > maxzcrzd)
+                            maxzcrzd = zcrzd_data[i];
                     }
                     // The cast truncates toward zero. For example, 1299.9 becomes 1299 and the
                     // axis ends at 1300, still above the sample.
-                    if ((int)maxzczx > MaxBrake) MaxBrake = (int)maxzczx;
-                    if ((int)maxzcys > MaxBrake) MaxBrake = (int)maxzcys;
+                    if ((int)maxzclzd > MaxBrake) MaxBrake = (int)maxzclzd;
+                    if ((int)maxzcrzd > MaxBrake) MaxBrake = (int)maxzcrzd;
                     // For example, a peak of 850 gives 800 + 100 = 900.
                     chart1.ChartAreas[0].AxisY.Maximum = MaxBrake / 100 * 100 + 100;
 
                     for (int i = 0; i < ZCLZD.Count<string>(); i++)
                     {
-                        chart1.Series["lbb"].Points.AddXY(S[i], zcllz_data[i]);
-                        chart1.Series["rbb"].Points.AddXY(S[i], zcrlz_data[i]);
+                        chart1.Series["lbb"].Points.AddXY(S[i], zclzd_data[i]);
+                        chart1.Series["rbb"].Points.AddXY(S[i], zcrzd_data[i]);
                     }
                 }
                 else if (processdata.JCLX == "3")
@@ -259,14 +259,14 @@ namespace PBTEST
                     {
                         S[i] = i * 0.005;
                     }
-                    z1llz_data = Array.ConvertAll<string, float>(Z1LLZ, stringToInt);
-                    z1rlz_data = Array.ConvertAll<string, float>(Z1RLZ, stringToInt);
-                    z1lzd_data = Array.ConvertAll<string, float>(Z1LZD, stringToInt);
-                    z1rzd_data = Array.ConvertAll<string, float>(Z1RZD, stringToInt);
-                    z2llz_data = Array.ConvertAll<string, float>(Z2LLZ, stringToInt);
-                    z2rlz_data = Array.ConvertAll<string, float>(Z2RLZ, stringToInt);
-                    z2lzd_data = Array.ConvertAll<string, float>(Z2LZD, stringToInt);
-                    z2rzd_data = Array.ConvertAll<string, float>(Z2RZD, stringToInt);
+                    z1llz_data = Array.ConvertAll<string, float>(Z1LLZ, stringToFloat);
+                    z1rlz_data = Array.ConvertAll<string, float>(Z1RLZ, stringToFloat);
+                    z1lzd_data = Array.ConvertAll<string, float>(Z1LZD, stringToFloat);
+                    z1rzd_data = Array.ConvertAll<string, float>(Z1RZD, stringToFloat);
+                    z2llz_data = Array.ConvertAll<string, float>(Z2LLZ, stringToFloat);
+                    z2rlz_data = Array.ConvertAll<string, float>(Z2RLZ, stringToFloat);
+                    z2lzd_data = Array.ConvertAll<string, float>(Z2LZD, stringToFloat);
+                    z2rzd_data = Array.ConvertAll<string, float>(Z2RZD, stringToFloat);
 
                     chart1.ChartAreas[0].AxisX.Maximum = Z1LLZ.Count<string>() * 0.005;
                     chart2.ChartAreas[0].AxisX.Maximum = Z1LLZ.Count<string>() * 0.005;
@@ -275,17 +275,17 @@ namespace PBTEST
                     int MaxZH;
 
                     MaxBrake = 0;
-                    if (int.Parse(rdenerC.MAXBRAKE1L) > MaxBrake) MaxBrake = int.Parse(rdenerC.MAXBRAKE1L);
-                    if (int.Parse(rdenerC.MAXBRAKE1R) > MaxBrake) MaxBrake = int.Parse(rdenerC.MAXBRAKE1R);
-                    if (int.Parse(rdenerC.MAXBRAKE2L) > MaxBrake) MaxBrake = int.Parse(rdenerC.MAXBRAKE2L);
-                    if (int.Parse(rdenerC.MAXBRAKE2R) > MaxBrake) MaxBrake = int.Parse(rdenerC.MAXBRAKE2R);
+                    if (int.Parse(detectRecord.MAXBRAKE1L) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE1L);
+                    if (int.Parse(detectRecord.MAXBRAKE1R) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE1R);
+                    if (int.Parse(detectRecord.MAXBRAKE2L) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE2L);
+                    if (int.Parse(detectRecord.MAXBRAKE2R) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE2R);
                     chart1.ChartAreas[0].AxisY.Maximum = MaxBrake / 100 * 100 + 100;
 
                     MaxZH = 0;
-                    if (int.Parse(rdenerC.ZH1L) > MaxZH) MaxZH = int.Parse(rdenerC.ZH1L);
-                    if (int.Parse(rdenerC.ZH1R) > MaxZH) MaxZH = int.Parse(rdenerC.ZH1R);
-                    if (int.Parse(rdenerC.ZH2L) > MaxZH) MaxZH = int.Parse(rdenerC.ZH2L);
-                    if (int.Parse(rdenerC.ZH2R) > MaxZH) MaxZH = int.Parse(rdenerC.ZH2R); 
+                    if (int.Parse(detectRecord.ZH1L) > MaxZH) MaxZH = int.Parse(detectRecord.ZH1L);
+                    if (int.Parse(detectRecord.ZH1R) > MaxZH) MaxZH = int.Parse(detectRecord.ZH1R);
+                    if (int.Parse(detectRecord.ZH2L) > MaxZH) MaxZH = int.Parse(detectRecord.ZH2L);
+                    if (int.Parse(detectRecord.ZH2R) > MaxZH) MaxZH = int.Parse(detectRecord.ZH2R); 
                     chart2.ChartAreas[0].AxisY.Maximum = MaxZH / 100 * 100 + 200;
 
                     for (int i = 0; i < Z1LLZ.Count<string>(); i++)
@@ -324,14 +324,14 @@ namespace PBTEST
                     {
                         S[i] = i * 0.005;
                     }
-                    z1llz_data = Array.ConvertAll<string, float>(Z1LLZ, stringToInt);
-                    z1rlz_data = Array.ConvertAll<string, float>(Z1RLZ, stringToInt);
-                    z1lzd_data = Array.ConvertAll<string, float>(Z1LZD, stringToInt);
-                    z1rzd_data = Array.ConvertAll<string, float>(Z1RZD, stringToInt);
-                    z2llz_data = Array.ConvertAll<string, float>(Z2LLZ, stringToInt);
-                    z2rlz_data = Array.ConvertAll<string, float>(Z2RLZ, stringToInt);
-                    z2lzd_data = Array.ConvertAll<string, float>(Z2LZD, stringToInt);
-                    z2rzd_data = Array.ConvertAll<string, float>(Z2RZD, stringToInt);
+                    z1llz_data = Array.ConvertAll<string, float>(Z1LLZ, stringToFloat);
+                    z1rlz_data = Array.ConvertAll<string, float>(Z1RLZ, stringToFloat);
+                    z1lzd_data = Array.ConvertAll<string, float>(Z1LZD, stringToFloat);
+                    z1rzd_data = Array.ConvertAll<string, float>(Z1RZD, stringToFloat);
+                    z2llz_data = Array.ConvertAll<string, float>(Z2LLZ, stringToFloat);
+                    z2rlz_data = Array.ConvertAll<string, float>(Z2RLZ, stringToFloat);
+                    z2lzd_data = Array.ConvertAll<string, float>(Z2LZD, stringToFloat);
+                    z2rzd_data = Array.ConvertAll<string, float>(Z2RZD, stringToFloat);
 
                     chart1.ChartAreas[0].AxisX.Maximum = Z1LLZ.Count<string>() * 0.005;
                     chart2.ChartAreas[0].AxisX.Maximum = Z1LLZ.Count<string>() * 0.005;
@@ -340,17 +340,17 @@ namespace PBTEST
                     int MaxZH;
 
                     MaxBrake = 0;
-                    if (int.Parse(rdenerC.MAXBRAKE1L) > MaxBrake) MaxBrake = int.Parse(rdenerC.MAXBRAKE1L);
-                    if (int.Parse(rdenerC.MAXBRAKE1R) > MaxBrake) MaxBrake = int.Parse(rdenerC.MAXBRAKE1R);
-                    if (int.Parse(rdenerC.MAXBRAKE2L) > MaxBrake) MaxBrake = int.Parse(rdenerC.MAXBRAKE2L);
-                    if (int.Parse(rdenerC.MAXBRAKE2R) > MaxBrake) MaxBrake = int.Parse(rdenerC.MAXBRAKE2R);
+                    if (int.Parse(detectRecord.MAXBRAKE1L) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE1L);
+                    if (int.Parse(detectRecord.MAXBRAKE1R) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE1R);
+                    if (int.Parse(detectRecord.MAXBRAKE2L) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE2L);
+                    if (int.Parse(detectRecord.MAXBRAKE2R) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE2R);
                     chart1.ChartAreas[0].AxisY.Maximum = MaxBrake / 100 * 100 + 100;
 
                     MaxZH = 0;
-                    if (int.Parse(rdenerC.ZH1L) > MaxZH) MaxZH = int.Parse(rdenerC.ZH1L);
-                    if (int.Parse(rdenerC.ZH1R) > MaxZH) MaxZH = int.Parse(rdenerC.ZH1R);
-                    if (int.Parse(rdenerC.ZH2L) > MaxZH) MaxZH = int.Parse(rdenerC.ZH2L);
-                    if (int.Parse(rdenerC.ZH2R) > MaxZH) MaxZH = int.Parse(rdenerC.ZH2R);
+                    if (int.Parse(detectRecord.ZH1L) > MaxZH) MaxZH = int.Parse(detectRecord.ZH1L);
+                    if (int.Parse(detectRecord.ZH1R) > MaxZH) MaxZH = int.Parse(detectRecord.ZH1R);
+                    if (int.Parse(detectRecord.ZH2L) > MaxZH) MaxZH = int.Parse(detectRecord.ZH2L);
+                    if (int.Parse(detectRecord.ZH2R) > MaxZH) MaxZH = int.Parse(detectRecord.ZH2R);
                     chart2.ChartAreas[0].AxisY.Maximum = MaxZH / 100 * 100 + 200;
 
                     for (int i = 0; i < Z1LLZ.Count<string>(); i++)
@@ -371,11 +371,10 @@ namespace PBTEST
             }
         }
         /// <summary>
-        /// Despite the name, this parses to float, using the current culture's number format. It is
-        /// passed as the converter to Array.ConvertAll, so it must accept a single string and
-        /// return a float.
+        /// Parses to float, using the current culture's number format. It is passed as the
+        /// converter to Array.ConvertAll, so it must accept a single string and return a float.
         /// </summary>
-        public float stringToInt(string s)
+        public float stringToFloat(string s)
         {
             try
             {

@@ -199,9 +199,9 @@ namespace PBTEST
         /// panel updates from other threads go through Control.Invoke with a delegate of these
         /// kinds.
         /// </summary>
-        public delegate void wtlp(Label Msgowner, Panel Msgfather);
-        public delegate void wtlsb(Label Msgowner, string Msgstr, Color Update_DB);
-        public delegate void wtpv(Panel control, bool visible);
+        public delegate void MsgPositionDelegate(Label Msgowner, Panel Msgfather);
+        public delegate void MsgShowDelegate(Label Msgowner, string Msgstr, Color Msgcolor);
+        public delegate void PanelShowDelegate(Panel control, bool visible);
 
         #endregion
         #endregion

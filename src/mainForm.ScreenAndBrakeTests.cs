@@ -101,21 +101,21 @@ namespace PBTEST
 		/// label's width after the new text. Errors from BeginInvoke, such as a form without a
 		/// handle, are dropped and the update is lost.
 		/// </summary>
-		public void Msg(Label Msgowner, Panel Msgfather, string Msgstr, Color Update_DB) //通用更新状态信息事件
+		public void Msg(Label Msgowner, Panel Msgfather, string Msgstr, Color Msgcolor) //通用更新状态信息事件
 		{
 			try
 			{
-				this.BeginInvoke(new wtlsb(Msg_Show),Msgowner, Msgstr,Update_DB);
-				this.BeginInvoke(new wtlp(Msg_Position),Msgowner, Msgfather);
+				this.BeginInvoke(new MsgShowDelegate(Msg_Show),Msgowner, Msgstr,Msgcolor);
+				this.BeginInvoke(new MsgPositionDelegate(Msg_Position),Msgowner, Msgfather);
 			}
 			catch
 			{
 			}
 		}
-		public void Msg_Show(Label Msgowner, string Msgstr, Color Update_DB)   //委托模块调用(文字信号灯实时显示界面)
+		public void Msg_Show(Label Msgowner, string Msgstr, Color Msgcolor)   //委托模块调用(文字信号灯实时显示界面)
 		{
 			Msgowner.Text = Msgstr;
-			Msgowner.ForeColor = Update_DB;
+			Msgowner.ForeColor = Msgcolor;
 		}
 		public void Msg_Position(Label Msgowner, Panel Msgfather)              //委托模块调用（文字信号灯实时显示界面）
 		{
@@ -133,7 +133,7 @@ namespace PBTEST
 		public void SetPanelVisible(Panel controlname, bool visible)
 		{
 			try {
-				this.BeginInvoke(new wtpv(PanelShow),controlname, visible);
+				this.BeginInvoke(new PanelShowDelegate(PanelShow),controlname, visible);
 			} catch {
 				
 			}
