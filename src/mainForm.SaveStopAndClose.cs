@@ -694,9 +694,9 @@ namespace PBTEST
         /// </summary>
         private void buttonStop_Click(object sender, EventArgs e)
         {
-            // Stopping only acts when Testmethod is 0. For any other method the button does
+            // Stopping only acts when Testmethod is localMode. For any other method the button does
             // nothing.
-            if (syssettingsdata.Testmethod == 0)
+            if (syssettingsdata.Testmethod == localMode)
             {
                 try
                 {

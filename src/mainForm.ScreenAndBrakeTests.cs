@@ -262,7 +262,7 @@ namespace PBTEST
 			// from is not replaced mid-test.
 			if(!isTesting&&!isBrakeTesting&&!isHandBrakeTesting)
 			{
-				if(syssettingsdata.Testmethod==0)
+				if(syssettingsdata.Testmethod==localMode)
 				{
 					labelCarOnLine.Text="单机上线车辆";
 					initLocalWaitList();
@@ -276,10 +276,10 @@ namespace PBTEST
 		void buttonStart_Click(object sender, EventArgs e)
 		{
 			
-				// Start acts only with a vehicle selected and Testmethod 0.
+				// Start acts only with a vehicle selected and Testmethod localMode.
 				if(comboBoxCarOnLine.Text!="")
 				{
-					if(syssettingsdata.Testmethod==0)
+					if(syssettingsdata.Testmethod==localMode)
 					{
 						if(!isTesting)
 						{
@@ -302,7 +302,7 @@ namespace PBTEST
 							// HPZL "02". Text without "(" throws at the [1] index.
 							carTestedCLHP=comboBoxCarOnLine.Text.Split('(')[0];
 							carTestedHPZL=comboBoxCarOnLine.Text.Split(')')[0].Split('(')[1];
-							if(syssettingsdata.Testmethod==0)
+							if(syssettingsdata.Testmethod==localMode)
 							{
 								carTested=vcmlogin.getCarInfatWaitList(carTestedCLHP, carTestedHPZL);
 							}

@@ -376,7 +376,7 @@ namespace PBTEST
                     switch (messagename)
                     {
                         case "startBrake":
-                            if (syssettingsdata.Testmethod == 0)
+                            if (syssettingsdata.Testmethod == localMode)
                             {
                                 answerClient(requestID, "startBrake", "-1", "系统工作在单机状态");
                                 ShowMsg("不能响应startBrake,系统工作在单机状态");
@@ -410,7 +410,7 @@ namespace PBTEST
                             }
                             break;
                         case "startAxis1Brake":
-                            if (syssettingsdata.Testmethod == 0)
+                            if (syssettingsdata.Testmethod == localMode)
                             {
                                 answerClient(requestID, "startAxis1Brake", "-1", "系统工作在单机状态");
                                 ShowMsg("不能响应startBrake,系统工作在单机状态");
@@ -444,7 +444,7 @@ namespace PBTEST
                             }
                             break;
                         case "startAxis2Brake":
-                            if (syssettingsdata.Testmethod == 0)
+                            if (syssettingsdata.Testmethod == localMode)
                             {
                                 answerClient(requestID, "startAxis2Brake", "-1", "系统工作在单机状态");
                                 ShowMsg("不能响应startBrake,系统工作在单机状态");
@@ -473,7 +473,7 @@ namespace PBTEST
                             }
                             break;
                         case "startHandBrake":
-                            if (syssettingsdata.Testmethod == 0)
+                            if (syssettingsdata.Testmethod == localMode)
                             {
                                 answerClient(requestID, "startHandBrake", "-1", "系统工作在单机状态");
                                 ShowMsg("不能响应startHandBrake,系统工作在单机状态");
@@ -534,7 +534,7 @@ namespace PBTEST
                             SetPanelVisible(panelChart, false);
                             break;
                         case "checkState":
-                            if (syssettingsdata.Testmethod == 0)
+                            if (syssettingsdata.Testmethod == localMode)
                             {
                                 answerClient(requestID, "checkState", "-1", "系统工作在单机状态");
                                 ShowMsg("不能响应checkState,系统工作在单机状态");
@@ -544,7 +544,7 @@ namespace PBTEST
                             break;
                         case "readBrakeResult":
                             {
-                                if (syssettingsdata.Testmethod == 0)
+                                if (syssettingsdata.Testmethod == localMode)
                                 {
                                     answerClient(requestID, "readBrakeResult", "-1", "系统工作在单机状态");
                                     ShowMsg("不能响应readBrakeResult,系统工作在单机状态");
@@ -557,7 +557,7 @@ namespace PBTEST
                             break;
                         case "readAxis1BrakeResult":
                             {
-                                if (syssettingsdata.Testmethod == 0)
+                                if (syssettingsdata.Testmethod == localMode)
                                 {
                                     answerClient(requestID, "readAxis1BrakeResult", "-1", "系统工作在单机状态");
                                     ShowMsg("不能响应readAxis1BrakeResult,系统工作在单机状态");
@@ -570,7 +570,7 @@ namespace PBTEST
                             break;
                         case "readAxis2BrakeResult":
                             {
-                                if (syssettingsdata.Testmethod == 0)
+                                if (syssettingsdata.Testmethod == localMode)
                                 {
                                     answerClient(requestID, "readAxis2BrakeResult", "-1", "系统工作在单机状态");
                                     ShowMsg("不能响应readAxis2BrakeResult,系统工作在单机状态");
@@ -583,7 +583,7 @@ namespace PBTEST
                             break;
                         case "readHandBrakeResult":
                             {
-                                if (syssettingsdata.Testmethod == 0)
+                                if (syssettingsdata.Testmethod == localMode)
                                 {
                                     answerClient(requestID, "readHandBrakeResult", "-1", "系统工作在单机状态");
                                     ShowMsg("不能响应readHandBrakeResult,系统工作在单机状态");
@@ -596,7 +596,7 @@ namespace PBTEST
                             }
                         case "readBrakeProcessData":
                             {
-                                if (syssettingsdata.Testmethod == 0)
+                                if (syssettingsdata.Testmethod == localMode)
                                 {
                                     answerClient(requestID, "readBrakeProcessData", "-1", "系统工作在单机状态");
                                     ShowMsg("不能响应readBrakeProcessData,系统工作在单机状态");
@@ -609,7 +609,7 @@ namespace PBTEST
                             break;
                         case "readAxis1BrakeProcessData":
                             {
-                                if (syssettingsdata.Testmethod == 0)
+                                if (syssettingsdata.Testmethod == localMode)
                                 {
                                     answerClient(requestID, "readAxis1BrakeProcessData", "-1", "系统工作在单机状态");
                                     ShowMsg("不能响应readAxis1BrakeProcessData,系统工作在单机状态");
@@ -622,7 +622,7 @@ namespace PBTEST
                             break;
                         case "readAxis2BrakeProcessData":
                             {
-                                if (syssettingsdata.Testmethod == 0)
+                                if (syssettingsdata.Testmethod == localMode)
                                 {
                                     answerClient(requestID, "readAxis2BrakeProcessData", "-1", "系统工作在单机状态");
                                     ShowMsg("不能响应readAxis2BrakeProcessData,系统工作在单机状态");
@@ -635,7 +635,7 @@ namespace PBTEST
                             break;
                         case "readHandBrakeProcessData":
                             {
-                                if (syssettingsdata.Testmethod == 0)
+                                if (syssettingsdata.Testmethod == localMode)
                                 {
                                     answerClient(requestID, "readHandBrakeProcessData", "-1", "系统工作在单机状态");
                                     ShowMsg("不能响应readHandBrakeProcessData,系统工作在单机状态");
@@ -648,7 +648,7 @@ namespace PBTEST
                             }
                         case "readRealTimeData":
                             {
-                                if (syssettingsdata.Testmethod == 0)
+                                if (syssettingsdata.Testmethod == localMode)
                                 {
                                     answerClient(requestID, "readRealTimeData", "-1", "系统工作在单机状态");
                                     ShowMsg("不能响应readRealTimeData,系统工作在单机状态");

@@ -59,8 +59,8 @@ namespace PBTEST
             radioButtonGDHIGHEFFECTIVE.Checked = mainForm.syssettingsdata.Gdeffectivebit == 1 ? true : false;
             radioButtonGDLOWEFFECTIVE.Checked = mainForm.syssettingsdata.Gdeffectivebit == 0 ? true : false;
             //检测方式
-            radioButtonLOCAL.Checked = mainForm.syssettingsdata.Testmethod == 0 ? true : false;
-            radioButtonNET.Checked = mainForm.syssettingsdata.Testmethod == 1 ? true : false;
+            radioButtonLOCAL.Checked = mainForm.syssettingsdata.Testmethod == mainForm.localMode;
+            radioButtonNET.Checked = mainForm.syssettingsdata.Testmethod == mainForm.netMode;
             //LED串口
             checkBoxLED.Checked = mainForm.ledconfigdata.LED;
             comboBoxLEDXH.SelectedIndex = mainForm.ledconfigdata.LEDTYPE;
@@ -167,7 +167,7 @@ namespace PBTEST
             //光电开关电平信号
             syssettingdata.Gdeffectivebit = radioButtonGDHIGHEFFECTIVE.Checked ? 1 : 0;
             //检测方式
-            syssettingdata.Testmethod = radioButtonNET.Checked ? 1 : 0;
+            syssettingdata.Testmethod = radioButtonNET.Checked ? mainForm.netMode : mainForm.localMode;
             //LED串口
             leddata.LED = checkBoxLED.Checked;
             leddata.LEDCOM = comboBoxLEDCOM.Text;
