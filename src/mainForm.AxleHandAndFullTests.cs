@@ -125,7 +125,7 @@ namespace PBTEST
                 // paths.
                 isAxis1BrakeTesting = false;
                 led_display("一轴和:"+axis1brakemodel.BRAKERATE1+"%差:"+axis1brakemodel.UNSTABLERATE1+"%",
-                                   "左轮重:"+axis1brakemodel.ZH1L+"kg 右轮重:"+ axis1brakemodel.ZH1R.ToString() + "kg");
+                                   "左轮重:"+axis1brakemodel.ZH1L+"kg 右轮重:"+ axis1brakemodel.ZH1R + "kg");
                 display_Chart(axis1brakemodel.CLID);
                 SetPanelVisible(panelChart, true);
             }

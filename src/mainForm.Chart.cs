@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using VCM100login;
@@ -45,19 +44,11 @@ namespace PBTEST
                     string[] Z2RLZ = processdata.Z2RLZ.Split(',');
                     string[] Z2LZD = processdata.Z2LZD.Split(',');
                     string[] Z2RZD = processdata.Z2RZD.Split(',');
-                    float[] z1llz_data = new float[Z1LLZ.Count<string>()];
-                    float[] z1rlz_data = new float[Z1RLZ.Count<string>()];
-                    float[] z1lzd_data = new float[Z1LZD.Count<string>()];
-                    float[] z1rzd_data = new float[Z1RZD.Count<string>()];
-                    float[] z2llz_data = new float[Z2LLZ.Count<string>()];
-                    float[] z2rlz_data = new float[Z2RLZ.Count<string>()];
-                    float[] z2lzd_data = new float[Z2LZD.Count<string>()];
-                    float[] z2rzd_data = new float[Z2RZD.Count<string>()];
                     // Every curve is plotted against this one time base, sized from Z1LLZ. The
                     // other seven arrays must hold at least as many samples, or the plotting loop
                     // throws IndexOutOfRangeException. Extra samples in them are silently dropped.
-                    double[] S = new double[Z1LLZ.Count<string>()];
-                    for (int i = 0; i < Z1LLZ.Count<string>(); i++)
+                    double[] S = new double[Z1LLZ.Length];
+                    for (int i = 0; i < Z1LLZ.Length; i++)
                     {
                         // Samples are taken as 0.005 s apart. For example, sample 200 sits at 1.0
                         // s.
@@ -66,23 +57,20 @@ namespace PBTEST
                     // Entries that float.Parse rejects come back as 0 from stringToFloat. A
                     // malformed sample therefore plots as a zero dip instead of aborting the
                     // display.
-                    z1llz_data = Array.ConvertAll<string, float>(Z1LLZ, stringToFloat);
-                    z1rlz_data = Array.ConvertAll<string, float>(Z1RLZ, stringToFloat);
-                    z1lzd_data = Array.ConvertAll<string, float>(Z1LZD, stringToFloat);
-                    z1rzd_data = Array.ConvertAll<string, float>(Z1RZD, stringToFloat);
-                    z2llz_data = Array.ConvertAll<string, float>(Z2LLZ, stringToFloat);
-                    z2rlz_data = Array.ConvertAll<string, float>(Z2RLZ, stringToFloat);
-                    z2lzd_data = Array.ConvertAll<string, float>(Z2LZD, stringToFloat);
-                    z2rzd_data = Array.ConvertAll<string, float>(Z2RZD, stringToFloat);
+                    float[] z1llz_data = Array.ConvertAll<string, float>(Z1LLZ, stringToFloat);
+                    float[] z1rlz_data = Array.ConvertAll<string, float>(Z1RLZ, stringToFloat);
+                    float[] z1lzd_data = Array.ConvertAll<string, float>(Z1LZD, stringToFloat);
+                    float[] z1rzd_data = Array.ConvertAll<string, float>(Z1RZD, stringToFloat);
+                    float[] z2llz_data = Array.ConvertAll<string, float>(Z2LLZ, stringToFloat);
+                    float[] z2rlz_data = Array.ConvertAll<string, float>(Z2RLZ, stringToFloat);
+                    float[] z2lzd_data = Array.ConvertAll<string, float>(Z2LZD, stringToFloat);
+                    float[] z2rzd_data = Array.ConvertAll<string, float>(Z2RZD, stringToFloat);
                     // The X axis ends one step past the last sample. For example, 400 samples put
                     // the last point at 1.995 s and the axis end at 2.0 s.
-                    chart2.ChartAreas[0].AxisX.Maximum = Z1LLZ.Count<string>() * 0.005;
-                    chart1.ChartAreas[0].AxisX.Maximum = Z1LLZ.Count<string>() * 0.005;
+                    chart2.ChartAreas[0].AxisX.Maximum = Z1LLZ.Length * 0.005;
+                    chart1.ChartAreas[0].AxisX.Maximum = Z1LLZ.Length * 0.005;
 
-                    int MaxBrake;
-                    int MaxZH;
-
-                    MaxBrake = 0;
+                    int MaxBrake = 0;
                     // int.Parse has no guard here. A stored maximum that is not plain integer text
                     // throws out of display_Chart after the charts were cleared. Starting from 0
                     // means negative maxima never lower the scale below 100.
@@ -96,7 +84,7 @@ namespace PBTEST
                     // sampled curve, so a sample above the recorded maximum can run off the top.
                     chart1.ChartAreas[0].AxisY.Maximum = MaxBrake / 100 * 100 + 100;
 
-                    MaxZH = 0;
+                    int MaxZH = 0;
                     if (int.Parse(detectRecord.ZH1L) > MaxZH) MaxZH = int.Parse(detectRecord.ZH1L);
                     if (int.Parse(detectRecord.ZH1R) > MaxZH) MaxZH = int.Parse(detectRecord.ZH1R);
                     if (int.Parse(detectRecord.ZH2L) > MaxZH) MaxZH = int.Parse(detectRecord.ZH2L);
@@ -107,7 +95,7 @@ namespace PBTEST
 
                     // Chart1 takes the *ZD curves and chart2 the *LZ curves. Z1 arrays feed the
                     // lfb/rfb series and Z2 arrays feed lbb/rbb.
-                    for (int i = 0; i < Z1LLZ.Count<string>(); i++)
+                    for (int i = 0; i < Z1LLZ.Length; i++)
                     {
                         chart1.Series["lfb"].Points.AddXY(S[i], z1lzd_data[i]);
                         chart1.Series["rfb"].Points.AddXY(S[i], z1rzd_data[i]);
@@ -130,42 +118,31 @@ namespace PBTEST
                     string[] Z2RLZ = processdata.Z2RLZ.Split(',');
                     string[] Z2LZD = processdata.Z2LZD.Split(',');
                     string[] Z2RZD = processdata.Z2RZD.Split(',');
-                    float[] z1llz_data = new float[Z1LLZ.Count<string>()];
-                    float[] z1rlz_data = new float[Z1RLZ.Count<string>()];
-                    float[] z1lzd_data = new float[Z1LZD.Count<string>()];
-                    float[] z1rzd_data = new float[Z1RZD.Count<string>()];
-                    float[] z2llz_data = new float[Z2LLZ.Count<string>()];
-                    float[] z2rlz_data = new float[Z2RLZ.Count<string>()];
-                    float[] z2lzd_data = new float[Z2LZD.Count<string>()];
-                    float[] z2rzd_data = new float[Z2RZD.Count<string>()];
-                    double[] S = new double[Z1LLZ.Count<string>()];
-                    for (int i = 0; i < Z1LLZ.Count<string>(); i++)
+                    double[] S = new double[Z1LLZ.Length];
+                    for (int i = 0; i < Z1LLZ.Length; i++)
                     {
                         S[i] = i * 0.005;
                     }
-                    z1llz_data = Array.ConvertAll<string, float>(Z1LLZ, stringToFloat);
-                    z1rlz_data = Array.ConvertAll<string, float>(Z1RLZ, stringToFloat);
-                    z1lzd_data = Array.ConvertAll<string, float>(Z1LZD, stringToFloat);
-                    z1rzd_data = Array.ConvertAll<string, float>(Z1RZD, stringToFloat);
-                    z2llz_data = Array.ConvertAll<string, float>(Z2LLZ, stringToFloat);
-                    z2rlz_data = Array.ConvertAll<string, float>(Z2RLZ, stringToFloat);
-                    z2lzd_data = Array.ConvertAll<string, float>(Z2LZD, stringToFloat);
-                    z2rzd_data = Array.ConvertAll<string, float>(Z2RZD, stringToFloat);
+                    float[] z1llz_data = Array.ConvertAll<string, float>(Z1LLZ, stringToFloat);
+                    float[] z1rlz_data = Array.ConvertAll<string, float>(Z1RLZ, stringToFloat);
+                    float[] z1lzd_data = Array.ConvertAll<string, float>(Z1LZD, stringToFloat);
+                    float[] z1rzd_data = Array.ConvertAll<string, float>(Z1RZD, stringToFloat);
+                    float[] z2llz_data = Array.ConvertAll<string, float>(Z2LLZ, stringToFloat);
+                    float[] z2rlz_data = Array.ConvertAll<string, float>(Z2RLZ, stringToFloat);
+                    float[] z2lzd_data = Array.ConvertAll<string, float>(Z2LZD, stringToFloat);
+                    float[] z2rzd_data = Array.ConvertAll<string, float>(Z2RZD, stringToFloat);
 
-                    chart1.ChartAreas[0].AxisX.Maximum = Z1LLZ.Count<string>() * 0.005;
-                    chart2.ChartAreas[0].AxisX.Maximum = Z1LLZ.Count<string>() * 0.005;
+                    chart1.ChartAreas[0].AxisX.Maximum = Z1LLZ.Length * 0.005;
+                    chart2.ChartAreas[0].AxisX.Maximum = Z1LLZ.Length * 0.005;
 
-                    int MaxBrake;
-                    int MaxZH;
-
-                    MaxBrake = 0;
+                    int MaxBrake = 0;
                     if (int.Parse(detectRecord.MAXBRAKE1L) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE1L);
                     if (int.Parse(detectRecord.MAXBRAKE1R) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE1R);
                     if (int.Parse(detectRecord.MAXBRAKE2L) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE2L);
                     if (int.Parse(detectRecord.MAXBRAKE2R) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE2R);
                     chart1.ChartAreas[0].AxisY.Maximum = MaxBrake / 100 * 100 + 100;
 
-                    MaxZH = 0;
+                    int MaxZH = 0;
                     if (int.Parse(detectRecord.ZH1L) > MaxZH) MaxZH = int.Parse(detectRecord.ZH1L);
                     if (int.Parse(detectRecord.ZH1R) > MaxZH) MaxZH = int.Parse(detectRecord.ZH1R);
                     if (int.Parse(detectRecord.ZH2L) > MaxZH) MaxZH = int.Parse(detectRecord.ZH2L);
@@ -173,7 +150,7 @@ namespace PBTEST
                     chart2.ChartAreas[0].AxisY.Maximum = MaxZH / 100 * 100 + 200;
 
 
-                    for (int i = 0; i < Z1LLZ.Count<string>(); i++)
+                    for (int i = 0; i < Z1LLZ.Length; i++)
                     {
                         chart1.Series["lfb"].Points.AddXY(S[i], z1lzd_data[i]);
                         chart1.Series["rfb"].Points.AddXY(S[i], z1rzd_data[i]);
@@ -192,30 +169,26 @@ namespace PBTEST
                     // call set.
                     string[] ZCLZD = processdata.ZCLZD.Split(',');
                     string[] ZCRZD = processdata.ZCRZD.Split(',');
-                    float[] zclzd_data = new float[ZCLZD.Count<string>()];
-                    float[] zcrzd_data = new float[ZCRZD.Count<string>()];
                     // The time base is sized from ZCLZD. ZCRZD must have at least as many samples,
                     // or indexing it throws.
-                    double[] S = new double[ZCLZD.Count<string>()];
-                    for (int i = 0; i < ZCLZD.Count<string>(); i++)
+                    double[] S = new double[ZCLZD.Length];
+                    for (int i = 0; i < ZCLZD.Length; i++)
                     {
                         S[i] = i * 0.005;
                     }
-                    zclzd_data = Array.ConvertAll<string, float>(ZCLZD, stringToFloat);
-                    zcrzd_data = Array.ConvertAll<string, float>(ZCRZD, stringToFloat);
+                    float[] zclzd_data = Array.ConvertAll<string, float>(ZCLZD, stringToFloat);
+                    float[] zcrzd_data = Array.ConvertAll<string, float>(ZCRZD, stringToFloat);
 
                     // For example, 600 samples give an axis end of 3.0 s.
-                    chart1.ChartAreas[0].AxisX.Maximum = ZCLZD.Count<string>() * 0.005;
+                    chart1.ChartAreas[0].AxisX.Maximum = ZCLZD.Length * 0.005;
 
-                    int MaxBrake;
-
-                    MaxBrake = 0;
+                    int MaxBrake = 0;
                     // Unlike the other branches, this scale comes from the sampled curves
                     // themselves, since no recorded maxima are read here. Starting at 0 means
                     // all-negative curves scale as if the peak were 0.
                     float maxzclzd = 0;
                     float maxzcrzd = 0;
-                    for (int i = 0; i < ZCLZD.Count<string>(); i++)
+                    for (int i = 0; i < ZCLZD.Length; i++)
                     {
                         if (zclzd_data[i] > maxzclzd)
                             maxzclzd = zclzd_data[i];
@@ -229,7 +202,7 @@ namespace PBTEST
                     // For example, a peak of 850 gives 800 + 100 = 900.
                     chart1.ChartAreas[0].AxisY.Maximum = MaxBrake / 100 * 100 + 100;
 
-                    for (int i = 0; i < ZCLZD.Count<string>(); i++)
+                    for (int i = 0; i < ZCLZD.Length; i++)
                     {
                         chart1.Series["lbb"].Points.AddXY(S[i], zclzd_data[i]);
                         chart1.Series["rbb"].Points.AddXY(S[i], zcrzd_data[i]);
@@ -246,49 +219,38 @@ namespace PBTEST
                     string[] Z2RLZ = processdata.Z2RLZ.Split(',');
                     string[] Z2LZD = processdata.Z2LZD.Split(',');
                     string[] Z2RZD = processdata.Z2RZD.Split(',');
-                    float[] z1llz_data = new float[Z1LLZ.Count<string>()];
-                    float[] z1rlz_data = new float[Z1RLZ.Count<string>()];
-                    float[] z1lzd_data = new float[Z1LZD.Count<string>()];
-                    float[] z1rzd_data = new float[Z1RZD.Count<string>()];
-                    float[] z2llz_data = new float[Z2LLZ.Count<string>()];
-                    float[] z2rlz_data = new float[Z2RLZ.Count<string>()];
-                    float[] z2lzd_data = new float[Z2LZD.Count<string>()];
-                    float[] z2rzd_data = new float[Z2RZD.Count<string>()];
-                    double[] S = new double[Z1LLZ.Count<string>()];
-                    for (int i = 0; i < Z1LLZ.Count<string>(); i++)
+                    double[] S = new double[Z1LLZ.Length];
+                    for (int i = 0; i < Z1LLZ.Length; i++)
                     {
                         S[i] = i * 0.005;
                     }
-                    z1llz_data = Array.ConvertAll<string, float>(Z1LLZ, stringToFloat);
-                    z1rlz_data = Array.ConvertAll<string, float>(Z1RLZ, stringToFloat);
-                    z1lzd_data = Array.ConvertAll<string, float>(Z1LZD, stringToFloat);
-                    z1rzd_data = Array.ConvertAll<string, float>(Z1RZD, stringToFloat);
-                    z2llz_data = Array.ConvertAll<string, float>(Z2LLZ, stringToFloat);
-                    z2rlz_data = Array.ConvertAll<string, float>(Z2RLZ, stringToFloat);
-                    z2lzd_data = Array.ConvertAll<string, float>(Z2LZD, stringToFloat);
-                    z2rzd_data = Array.ConvertAll<string, float>(Z2RZD, stringToFloat);
+                    float[] z1llz_data = Array.ConvertAll<string, float>(Z1LLZ, stringToFloat);
+                    float[] z1rlz_data = Array.ConvertAll<string, float>(Z1RLZ, stringToFloat);
+                    float[] z1lzd_data = Array.ConvertAll<string, float>(Z1LZD, stringToFloat);
+                    float[] z1rzd_data = Array.ConvertAll<string, float>(Z1RZD, stringToFloat);
+                    float[] z2llz_data = Array.ConvertAll<string, float>(Z2LLZ, stringToFloat);
+                    float[] z2rlz_data = Array.ConvertAll<string, float>(Z2RLZ, stringToFloat);
+                    float[] z2lzd_data = Array.ConvertAll<string, float>(Z2LZD, stringToFloat);
+                    float[] z2rzd_data = Array.ConvertAll<string, float>(Z2RZD, stringToFloat);
 
-                    chart1.ChartAreas[0].AxisX.Maximum = Z1LLZ.Count<string>() * 0.005;
-                    chart2.ChartAreas[0].AxisX.Maximum = Z1LLZ.Count<string>() * 0.005;
+                    chart1.ChartAreas[0].AxisX.Maximum = Z1LLZ.Length * 0.005;
+                    chart2.ChartAreas[0].AxisX.Maximum = Z1LLZ.Length * 0.005;
 
-                    int MaxBrake;
-                    int MaxZH;
-
-                    MaxBrake = 0;
+                    int MaxBrake = 0;
                     if (int.Parse(detectRecord.MAXBRAKE1L) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE1L);
                     if (int.Parse(detectRecord.MAXBRAKE1R) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE1R);
                     if (int.Parse(detectRecord.MAXBRAKE2L) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE2L);
                     if (int.Parse(detectRecord.MAXBRAKE2R) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE2R);
                     chart1.ChartAreas[0].AxisY.Maximum = MaxBrake / 100 * 100 + 100;
 
-                    MaxZH = 0;
+                    int MaxZH = 0;
                     if (int.Parse(detectRecord.ZH1L) > MaxZH) MaxZH = int.Parse(detectRecord.ZH1L);
                     if (int.Parse(detectRecord.ZH1R) > MaxZH) MaxZH = int.Parse(detectRecord.ZH1R);
                     if (int.Parse(detectRecord.ZH2L) > MaxZH) MaxZH = int.Parse(detectRecord.ZH2L);
                     if (int.Parse(detectRecord.ZH2R) > MaxZH) MaxZH = int.Parse(detectRecord.ZH2R); 
                     chart2.ChartAreas[0].AxisY.Maximum = MaxZH / 100 * 100 + 200;
 
-                    for (int i = 0; i < Z1LLZ.Count<string>(); i++)
+                    for (int i = 0; i < Z1LLZ.Length; i++)
                     {
                         chart1.Series["lfb"].Points.AddXY(S[i], z1lzd_data[i]);
                         chart1.Series["rfb"].Points.AddXY(S[i], z1rzd_data[i]);
@@ -311,49 +273,38 @@ namespace PBTEST
                     string[] Z2RLZ = processdata.Z2RLZ.Split(',');
                     string[] Z2LZD = processdata.Z2LZD.Split(',');
                     string[] Z2RZD = processdata.Z2RZD.Split(',');
-                    float[] z1llz_data = new float[Z1LLZ.Count<string>()];
-                    float[] z1rlz_data = new float[Z1RLZ.Count<string>()];
-                    float[] z1lzd_data = new float[Z1LZD.Count<string>()];
-                    float[] z1rzd_data = new float[Z1RZD.Count<string>()];
-                    float[] z2llz_data = new float[Z2LLZ.Count<string>()];
-                    float[] z2rlz_data = new float[Z2RLZ.Count<string>()];
-                    float[] z2lzd_data = new float[Z2LZD.Count<string>()];
-                    float[] z2rzd_data = new float[Z2RZD.Count<string>()];
-                    double[] S = new double[Z1LLZ.Count<string>()];
-                    for (int i = 0; i < Z1LLZ.Count<string>(); i++)
+                    double[] S = new double[Z1LLZ.Length];
+                    for (int i = 0; i < Z1LLZ.Length; i++)
                     {
                         S[i] = i * 0.005;
                     }
-                    z1llz_data = Array.ConvertAll<string, float>(Z1LLZ, stringToFloat);
-                    z1rlz_data = Array.ConvertAll<string, float>(Z1RLZ, stringToFloat);
-                    z1lzd_data = Array.ConvertAll<string, float>(Z1LZD, stringToFloat);
-                    z1rzd_data = Array.ConvertAll<string, float>(Z1RZD, stringToFloat);
-                    z2llz_data = Array.ConvertAll<string, float>(Z2LLZ, stringToFloat);
-                    z2rlz_data = Array.ConvertAll<string, float>(Z2RLZ, stringToFloat);
-                    z2lzd_data = Array.ConvertAll<string, float>(Z2LZD, stringToFloat);
-                    z2rzd_data = Array.ConvertAll<string, float>(Z2RZD, stringToFloat);
+                    float[] z1llz_data = Array.ConvertAll<string, float>(Z1LLZ, stringToFloat);
+                    float[] z1rlz_data = Array.ConvertAll<string, float>(Z1RLZ, stringToFloat);
+                    float[] z1lzd_data = Array.ConvertAll<string, float>(Z1LZD, stringToFloat);
+                    float[] z1rzd_data = Array.ConvertAll<string, float>(Z1RZD, stringToFloat);
+                    float[] z2llz_data = Array.ConvertAll<string, float>(Z2LLZ, stringToFloat);
+                    float[] z2rlz_data = Array.ConvertAll<string, float>(Z2RLZ, stringToFloat);
+                    float[] z2lzd_data = Array.ConvertAll<string, float>(Z2LZD, stringToFloat);
+                    float[] z2rzd_data = Array.ConvertAll<string, float>(Z2RZD, stringToFloat);
 
-                    chart1.ChartAreas[0].AxisX.Maximum = Z1LLZ.Count<string>() * 0.005;
-                    chart2.ChartAreas[0].AxisX.Maximum = Z1LLZ.Count<string>() * 0.005;
+                    chart1.ChartAreas[0].AxisX.Maximum = Z1LLZ.Length * 0.005;
+                    chart2.ChartAreas[0].AxisX.Maximum = Z1LLZ.Length * 0.005;
 
-                    int MaxBrake;
-                    int MaxZH;
-
-                    MaxBrake = 0;
+                    int MaxBrake = 0;
                     if (int.Parse(detectRecord.MAXBRAKE1L) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE1L);
                     if (int.Parse(detectRecord.MAXBRAKE1R) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE1R);
                     if (int.Parse(detectRecord.MAXBRAKE2L) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE2L);
                     if (int.Parse(detectRecord.MAXBRAKE2R) > MaxBrake) MaxBrake = int.Parse(detectRecord.MAXBRAKE2R);
                     chart1.ChartAreas[0].AxisY.Maximum = MaxBrake / 100 * 100 + 100;
 
-                    MaxZH = 0;
+                    int MaxZH = 0;
                     if (int.Parse(detectRecord.ZH1L) > MaxZH) MaxZH = int.Parse(detectRecord.ZH1L);
                     if (int.Parse(detectRecord.ZH1R) > MaxZH) MaxZH = int.Parse(detectRecord.ZH1R);
                     if (int.Parse(detectRecord.ZH2L) > MaxZH) MaxZH = int.Parse(detectRecord.ZH2L);
                     if (int.Parse(detectRecord.ZH2R) > MaxZH) MaxZH = int.Parse(detectRecord.ZH2R);
                     chart2.ChartAreas[0].AxisY.Maximum = MaxZH / 100 * 100 + 200;
 
-                    for (int i = 0; i < Z1LLZ.Count<string>(); i++)
+                    for (int i = 0; i < Z1LLZ.Length; i++)
                     {
                         chart1.Series["lfb"].Points.AddXY(S[i], z1lzd_data[i]);
                         chart1.Series["rfb"].Points.AddXY(S[i], z1rzd_data[i]);

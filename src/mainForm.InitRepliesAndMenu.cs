@@ -421,20 +421,17 @@ namespace PBTEST
 
         private void sendMessageToClient(string deviceid, string msgSend)
         {
-            string msg = msgSend;
             // The text is sent as UTF-8 bytes, the encoding its declaration names.
-            byte[] buffer = System.Text.Encoding.UTF8.GetBytes(msg);
-            string sendid = "";
-            sendid = deviceid;
+            byte[] buffer = System.Text.Encoding.UTF8.GetBytes(msgSend);
             // With an empty device id, a message box is shown and nothing is sent.
-            if (string.IsNullOrEmpty(sendid))
+            if (string.IsNullOrEmpty(deviceid))
             {
                 MessageBox.Show("请选择你要发送的好友！！！");
             }
             else
             {
                 // deviceid selects which connected client socket receives the reply.
-                lock (dict) dict[sendid].Send(buffer);
+                lock (dict) dict[deviceid].Send(buffer);
             }
         }
 
@@ -475,9 +472,7 @@ namespace PBTEST
                     if (ledconfigdata.LEDTYPE == 0)//旧led
                     {
                         led_bx5k1 = new BX5k1("COM");
-                        String LEDCOM = ledconfigdata.LEDCOM;
-                        String LEDSTRING = ledconfigdata.LEDSTRING;
-                        if (led_bx5k1.init_equipment(LEDCOM, LEDSTRING))
+                        if (led_bx5k1.init_equipment(ledconfigdata.LEDCOM, ledconfigdata.LEDSTRING))
                         {
                             Console.WriteLine("LED屏打开成功...\r\n");
                             isLedReady = true;

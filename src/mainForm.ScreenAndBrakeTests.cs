@@ -146,7 +146,7 @@ namespace PBTEST
 		{
 			// jclx picks the result form: 0 combined, 1 service brake, 2 parking brake. Other
 			// values, such as the 4 set by the axle-2 test, open nothing.
-			if((jclx==0))
+			if(jclx==0)
 			{
 				// Only one instance is shown. It is found by control Name, so the form's Name must
 				// equal this string.
@@ -165,7 +165,7 @@ namespace PBTEST
 				testChart.displayResult();
 				testChart.Show();
 			}
-			else if((jclx==1))
+			else if(jclx==1)
 				{
 					foreach (Control c in panel6.Controls) {
 						if(c.Name=="制动测试结果")
@@ -180,7 +180,7 @@ namespace PBTEST
 					testChart.displayResult();
 					testChart.Show();
 				}
-			  else if((jclx==2))
+			  else if(jclx==2)
 				{
 					foreach (Control c in panel6.Controls) {
 						if(c.Name=="驻车测试结果")
@@ -220,8 +220,7 @@ namespace PBTEST
 				// result leaves the list empty.
 				string lastCar=comboBoxCarOnLine.Text;
 				comboBoxCarOnLine.Items.Clear();
-				System.Data.DataTable rst=null;
-				rst=vcmlogin.getAllCarWait();
+				System.Data.DataTable rst=vcmlogin.getAllCarWait();
 				if(rst.Rows.Count>0)
 				{
 					for (int i = 0; i < rst.Rows.Count; i++) {
@@ -242,8 +241,7 @@ namespace PBTEST
 			{
 				string lastCar=comboBoxCarOnLine.Text;
 				comboBoxCarOnLine.Items.Clear();
-				System.Data.DataTable rst=null;
-				rst=vcmlogin.getAllCarWaitNet();
+				System.Data.DataTable rst=vcmlogin.getAllCarWaitNet();
 				if(rst.Rows.Count>0)
 				{
 					for (int i = 0; i < rst.Rows.Count; i++) {
@@ -392,7 +390,7 @@ namespace PBTEST
 			led_display(carTestedCLHP, "称重完毕");
 			Thread.Sleep(1000);
 			led_display(carTestedCLHP, "请起步");
-			pictureBox1.Location=secondPoint;;
+			pictureBox1.Location=secondPoint;
 			led_display(carTestedCLHP, "请拉手刹");
 			
 			samplec=0;
@@ -653,7 +651,7 @@ namespace PBTEST
 			{
 				isAxis2BrakeRecordAlive=true;
 				isAxis2BrakeTesting=false;
-				led_display("二轴和:"+axis2brakemodel.BRAKERATE2+"%差:"+axis2brakemodel.UNSTABLERATE2+"%", "左轮重:"+axis2brakemodel.ZH2L+"kg 右轮重:"+axis2brakemodel.ZH2R.ToString()+"kg");
+				led_display("二轴和:"+axis2brakemodel.BRAKERATE2+"%差:"+axis2brakemodel.UNSTABLERATE2+"%", "左轮重:"+axis2brakemodel.ZH2L+"kg 右轮重:"+axis2brakemodel.ZH2R+"kg");
 				display_Chart(axis2brakemodel.CLID);
 				SetPanelVisible(panelChart, true);
 			}

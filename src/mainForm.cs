@@ -675,15 +675,9 @@ namespace PBTEST
             System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(stream);
             reader.XmlResolver = null;
             ds.ReadXml(reader);
-            DataTable dt;
-            DataRow dr;
-            string devid;
-            dt = ds.Tables[0];
-            dr = dt.Rows[0];
+            DataRow dr = ds.Tables[0].Rows[0];
 
-            devid = dr["Device"].ToString();
-
-            return devid;
+            return dr["Device"].ToString();
         }
 
         public String ReadACKname(String xmlstring)
@@ -693,14 +687,9 @@ namespace PBTEST
             System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(stream);
             reader.XmlResolver = null;
             ds.ReadXml(reader);
-            DataTable dt;
-            DataRow dr;
-            String name;
-            dt = ds.Tables[1];
-            dr = dt.Rows[0];
+            DataRow dr = ds.Tables[1].Rows[0];
 
-            name = dr["Name"].ToString();
-            return name;
+            return dr["Name"].ToString();
         }
 
         public bool answerClient(String deviceid, String respondname, String result, String errormessage)

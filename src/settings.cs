@@ -56,8 +56,8 @@ namespace PBTEST
             //打印机设置
             comboBoxPRINTERNAME.Text = mainForm.printerdata.PrinterName;
             //光电开关信号
-            radioButtonGDHIGHEFFECTIVE.Checked = mainForm.syssettingsdata.Gdeffectivebit == 1 ? true : false;
-            radioButtonGDLOWEFFECTIVE.Checked = mainForm.syssettingsdata.Gdeffectivebit == 0 ? true : false;
+            radioButtonGDHIGHEFFECTIVE.Checked = mainForm.syssettingsdata.Gdeffectivebit == 1;
+            radioButtonGDLOWEFFECTIVE.Checked = mainForm.syssettingsdata.Gdeffectivebit == 0;
             //检测方式
             radioButtonLOCAL.Checked = mainForm.syssettingsdata.Testmethod == mainForm.localMode;
             radioButtonNET.Checked = mainForm.syssettingsdata.Testmethod == mainForm.netMode;
