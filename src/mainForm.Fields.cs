@@ -192,8 +192,6 @@ namespace PBTEST
         #endregion
 
         public static int jclx = 0;
-        #region    中心端方法
-        #region 界面预删除
         /// <summary>
         /// Windows Forms controls may only be changed on the thread that created them, so label and
         /// panel updates from other threads go through Control.Invoke with a delegate of these
@@ -202,8 +200,5 @@ namespace PBTEST
         public delegate void MsgPositionDelegate(Label Msgowner, Panel Msgfather);
         public delegate void MsgShowDelegate(Label Msgowner, string Msgstr, Color Msgcolor);
         public delegate void PanelShowDelegate(Panel control, bool visible);
-
-        #endregion
-        #endregion
     }
 }
